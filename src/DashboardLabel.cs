@@ -4,7 +4,6 @@
 using NPoco;
 
 using SelraNia.Common.Types;
-using SelraNia.Common.Helpers;
 using SelraNia.Shared.Web.Common.Entities;
 using SelraNia.Shared.Web.Common.Entities.TopSql;
 

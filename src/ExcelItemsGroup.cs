@@ -7,7 +7,6 @@ using System.Web.Script.Serialization;
 using SelraNia.Common.Types;
 using SelraNia.Common.Entities;
 
-using SelraNia.Shared.Web.Common.Configuration;
 using SelraNia.Shared.Web.Common.Entities.TopSql;
 using SelraNia.Shared.Web.Common.Entities.Templates;
 using SelraNia.Shared.Web.Resources;

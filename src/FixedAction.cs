@@ -3,17 +3,12 @@ namespace SelraNia.Shared.Web.Common.Entities
     using System.CodeDom.Compiler;
     using System.Data.SqlTypes;
     using System.Xml.Serialization;
-    using SelraNia.Common.BaseObjects;
-    using SelraNia.Common.BaseObjects.cache;
     using SelraNia.Common.ExitPoints;
-    using SelraNia.Common.Shared;
-    using SelraNia.Common.Utils;
     using SelraNia.Shared.Web.Common.Entities.Admin;
     using SelraNia.Shared.Web.Common.Entities.Enums;
     using SelraNia.Shared.Web.Common.Entities.Templates;
     using SelraNia.Shared.Web.Common.Entities.Views;
     using SelraNia.Shared.Web.Common.Helpers;
-    using SelraNia.Shared.Web.Common.Resources;
     using Dapper;
 
     /// <summary>

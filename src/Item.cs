@@ -8,7 +8,6 @@ using HtmlAgilityPack;
 using SelraNia.Common.Types;
 using SelraNia.Common.Entities;
 
-using SelraNia.Shared.Web.Common.Configuration;
 using SelraNia.Shared.Web.Common.Entities.TopSql;
 using SelraNia.Shared.Web.Resources;
 

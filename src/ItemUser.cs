@@ -4,6 +4,7 @@
 using SelraNia.Common.Types;
 
 using SelraNia.Shared.Web.Common.Entities;
+using SelraNia.Shared.Web.Common.Entities.Enums;
 using SelraNia.Shared.Web.Resources;
 
 #endregion

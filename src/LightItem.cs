@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 
-using SelraNia.Shared.Web.Common.Configuration;
 using SelraNia.Shared.Web.Common.Entities.TopSql;
 
 using SelraNia.Common.Types;

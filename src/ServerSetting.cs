@@ -1,5 +1,3 @@
-using SelraNia.Common.Tools;
-using SelraNia.Shared.Web.Common.Tools;
 using System;
 
 namespace SelraNia.Shared.Web.Common.Entities

@@ -6,7 +6,6 @@ namespace SelraNia.Shared.Web.Common.Entities
     using SelraNia.Common;
     using SelraNia.Shared.Web.Common.Entities.Enums;
     using SelraNia.Shared.Web.Common.Helpers;
-    using SelraNia.Shared.Web.Common.Tools;
     using TypeLite;
 
     /// <summary>

@@ -1,6 +1,5 @@
 namespace SelraNia.Shared.Web.Common.Entities.Templates
 {
-    using SelraNia.Shared.Web.Common.Interfaces;
     using System;
     using System.Runtime.Serialization;
     using TypeLite;

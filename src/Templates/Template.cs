@@ -5,8 +5,6 @@ namespace SelraNia.Shared.Web.Common.Entities.Templates
     using System.Linq;
     using SelraNia.Shared.Web.Common.Helpers;
     using SelraNia.Shared.Web.Common.Entities.Enums;
-    using SelraNia.Shared.Web.Common.Entities.Usage;
-    using SelraNia.Shared.Web.Common.TStampMembers;
     using SelraNia.Common.Logging;
     using SelraNia.Common.Types;
     using System.Runtime.Serialization;

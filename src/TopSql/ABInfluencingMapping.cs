@@ -1,5 +1,5 @@
 using NPoco;
-using SelraNiaDB;
+using static SelraNia.Shared.Web.Common.Entities.TopSql.SelraNiaDB;
 
 namespace SelraNia.Shared.Web.Common.Entities.TopSql
 {

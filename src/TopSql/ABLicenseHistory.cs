@@ -1,7 +1,6 @@
 using System;
 using NPoco;
-using SelraNiaDB;
-using SelraNia.Shared.Web.Common.Extensions;
+using static SelraNia.Shared.Web.Common.Entities.TopSql.SelraNiaDB;
 namespace SelraNia.Shared.Web.Common.Entities.TopSql
 {
 	/// <summary>

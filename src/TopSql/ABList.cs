@@ -2,7 +2,6 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql
 {
     using global::NPoco;
 
-    using SelraNia.Shared.Web.Common.NPoco;
 
     using System;
     using System.Collections.Generic;

@@ -1,5 +1,5 @@
 using System.Web;
-using SelraNiaDB;
+using static SelraNia.Shared.Web.Common.Entities.TopSql.SelraNiaDB;
 using NPoco;
 
 namespace SelraNia.Shared.Web.Common.Entities.TopSql

@@ -1,6 +1,6 @@
 using System;
 using NPoco;
-using SelraNiaDB;
+using static SelraNia.Shared.Web.Common.Entities.TopSql.SelraNiaDB;
 
 namespace SelraNia.Shared.Web.Common.Entities.TopSql
 {

@@ -1,6 +1,6 @@
 using System;
 
-using SelraNiaDB;
+using static SelraNia.Shared.Web.Common.Entities.TopSql.SelraNiaDB;
 
 namespace SelraNia.Shared.Web.Common.Entities.TopSql
 {

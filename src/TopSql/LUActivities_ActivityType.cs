@@ -1,4 +1,4 @@
-using SelraNiaDB;
+using static SelraNia.Shared.Web.Common.Entities.TopSql.SelraNiaDB;
 
 namespace SelraNia.Shared.Web.Common.Entities.TopSql
 {

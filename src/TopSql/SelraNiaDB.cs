@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
-using SelraNia.Common.Core;
+using System.Configuration;
+using System.Data.Common;
 using NPoco;
 
 namespace SelraNia.Shared.Web.Common.Entities.TopSql
@@ -12,13 +13,38 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql
     {
 
         public SelraNiaDB()
-            : base("SelraNia")
+            : this("SelraNia")
         {            
         }
 
+        /// <summary>
+        /// Opens the named connection string of the application's config file through the
+        /// provider factory its providerName names; NPoco picks its dialect from that provider.
+        /// </summary>
         public SelraNiaDB(string connectionStringName)
-            : base(connectionStringName)
+            : base(CreateConnection(connectionStringName),
+                   NPoco.DatabaseType.Resolve(GetFactory(connectionStringName).GetType().Name, GetConnectionString(connectionStringName).ProviderName))
         {            
+        }
+
+        private static ConnectionStringSettings GetConnectionString(string connectionStringName)
+        {
+            var settings = ConfigurationManager.ConnectionStrings[connectionStringName];
+            if (settings == null)
+                throw new ConfigurationErrorsException("Connection string '" + connectionStringName + "' is not in the config file.");
+            return settings;
+        }
+
+        private static DbProviderFactory GetFactory(string connectionStringName)
+        {
+            return DbProviderFactories.GetFactory(GetConnectionString(connectionStringName).ProviderName);
+        }
+
+        private static DbConnection CreateConnection(string connectionStringName)
+        {
+            var connection = GetFactory(connectionStringName).CreateConnection();
+            connection.ConnectionString = GetConnectionString(connectionStringName).ConnectionString;
+            return connection;
         }
 
         /// <summary>
@@ -55,7 +81,7 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql
         /// Active-record base: instance and static helpers forward to the current database, so each
         /// call may run on a different instance.
         /// </summary>
-        public class Record<T> where T : new()
+        public class Record<T> : IOnLoaded where T : new()
         {
             /// <summary>
             /// A new SelraNiaDB may be returned on every access when no instance or factory is set.
@@ -188,7 +214,7 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql
             /// Called by NPoco after a row loads; only loaded records track changes, so a new
             /// object has null tracking.
             /// </summary>
-            private void OnLoaded()
+            void IOnLoaded.OnLoaded()
             {
                 ModifiedColumns = new Dictionary<string, bool>();
             }

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Data;
 using System.Data.SqlClient;
 using SelraNia.Common.Entities;
-using SelraNia.Common.Interfaces;
 using NPoco.Expressions;
 using NPoco;
 

@@ -6,7 +6,6 @@ using System.Data.SqlClient;
 
 namespace SelraNia.Shared.Web.Common.Entities.TopSql
 {
-	[GeneratedCode("TextTemplatingFileGenerator", "10")]
 	public static partial class StoredProcedures
 	{
 		

@@ -6,7 +6,6 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql
 	using System.Linq;
 	using System.Data.SqlClient;
 	using System.Security.Principal;
-	using Action.Common;
 	using System.Security;
 	using System.Security.AccessControl;
 	using System.Security.Cryptography;

@@ -3,10 +3,9 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql
     using System;
     using System.CodeDom.Compiler;
 
-    [GeneratedCode("TextTemplatingFileGenerator", "10")]
-    public static class StoredProcedures
+    public static partial class StoredProcedures
     {
-        public static class netsqlazman
+        public static partial class netsqlazman
         {
             public static NPoco.Sql AuthorizationAttributeDelete(int? authorizationAttributeId, int? applicationId)
             {

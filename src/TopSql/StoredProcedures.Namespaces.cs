@@ -3,7 +3,6 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql
 	using System.CodeDom.Compiler;
 	using System.Data.SqlClient;
 	using System.Security.Principal;
-	using Action.Common;
 	using System.Security;
 	using System.Security.AccessControl;
 	using System.Security.Cryptography;

@@ -5,9 +5,7 @@ using System.Data.SqlClient;
 using System.Security.Cryptography;
 using NPoco;
 
-using SelraNiaDB;
-using SelraNiaConvert;
-using SelraNiaStrings;
+using static SelraNia.Shared.Web.Common.Entities.TopSql.SelraNiaDB;
 using NPoco.Linq;
 
 namespace SelraNia.Shared.Web.Common.Entities.TopSql {

@@ -1,6 +1,6 @@
 using System;
 using System.Web;
-using SelraNiaDB;
+using static SelraNia.Shared.Web.Common.Entities.TopSql.SelraNiaDB;
 using NPoco;
 
 namespace SelraNia.Shared.Web.Common.Entities.TopSql

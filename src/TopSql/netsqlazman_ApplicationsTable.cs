@@ -1,6 +1,6 @@
 using System;
 using System.Web;
-using SelraNiaDB;
+using static SelraNia.Shared.Web.Common.Entities.TopSql.SelraNiaDB;
 using NPoco;
 using NSA = SelraNia.Shared.Web.Common.Entities.TopSql;
 

@@ -1,6 +1,5 @@
 using NPoco;
-using SelraNiaDB;
-using SelraNia.Shared.Web.Common.Extensions;
+using static SelraNia.Shared.Web.Common.Entities.TopSql.SelraNiaDB;
 namespace SelraNia.Shared.Web.Common.Entities.TopSql
 {
 	/// <summary>

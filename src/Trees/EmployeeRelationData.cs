@@ -1,4 +1,3 @@
-using SelraNia.Common.Entities.Models;
 using SelraNia.Common.Entities;
 
 namespace SelraNia.Shared.Web.Common.Entities.Trees

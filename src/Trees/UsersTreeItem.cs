@@ -1,12 +1,7 @@
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Web;
-using SelraNia.Common.Entities.Models;
 using SelraNia.Common.Entities;
-using SelraNia.Common.Exceptions;
-using SelraNia.Common.Helpers;
-using SelraNia.Common.Core;
-using SelraNia.Common.Entities.Enums;
 using TypeLite;
 
 

@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.Serialization;
-using SelraNia.Common.Entities.Views;
 using TypeLite;
 
 namespace SelraNia.Shared.Web.Common.Entities.Views

@@ -3,11 +3,6 @@ using System.Data.SqlClient;
 using System.Web;
 using System.Runtime.Serialization;
 using SelraNia.Common.Entities;
-using SelraNia.Common.Entities.Caching;
-using SelraNia.Common.Entities.Documents;
-using SelraNia.Common.Entities.Models;
-using SelraNia.Common.Helpers;
-using SelraNia.Common.Entities.Enums;
 using TypeLite;
 
 namespace SelraNia.Shared.Web.Common.Entities.Views

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Web;
 using SelraNia.Common.Entities;
-using SelraNia.Common.Entities.Documents;
-using SelraNia.Common.Helpers;
 using SelraNia.Shared.Web.Common.Entities.Enums;
 using System.Runtime.Serialization;
 

@@ -6,15 +6,6 @@ using SelraNia.Shared.Web.Common.Entities.Enums;
 using TypeLite;
 using System.Linq;
 using SelraNia.Common.Entities;
-using SelraNia.Common.Entities.Documents;
-using SelraNia.Common.Entities.Caching;
-using SelraNia.Common.Exceptions;
-using SelraNia.Common.Core;
-using SelraNia.Common.Entities.Models;
-using SelraNia.Common.Helpers;
-using SelraNia.Common.Documents;
-using SelraNia.Common.Entities.OData;
-using SelraNia.Common.Entities.Views;
 
 namespace SelraNia.Shared.Web.Common.Entities.Views
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
-using SelraNia.Common.Entities.Views;
 using SelraNia.Shared.Web.Common.Helpers;
 using SelraNia.Shared.Web.Common.Entities.Enums;
 using TypeLite;

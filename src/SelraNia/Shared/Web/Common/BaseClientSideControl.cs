@@ -1,4 +1,3 @@
-using SelraNia.Shared.Web.Controls.Core;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Globalization;

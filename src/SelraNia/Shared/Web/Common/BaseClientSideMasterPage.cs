@@ -1,4 +1,3 @@
-using SelraNia.Shared.Web.Controls.Core;
 using DevExpress.Utils;
 using System;
 using System.Collections.Generic;

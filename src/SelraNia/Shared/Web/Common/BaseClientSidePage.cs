@@ -1,5 +1,4 @@
 using SelraNia.Common.Logging;
-using SelraNia.Shared.Web.Controls.Core;
 using DevExpress.Utils;
 using DevExpress.Web.ASPxPopupControl;
 using System;

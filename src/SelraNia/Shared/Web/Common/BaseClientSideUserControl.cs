@@ -1,5 +1,4 @@
 using SelraNia.Common.Logging;
-using SelraNia.Shared.Web.Controls.Core;
 using DevExpress.Utils;
 using System;
 using System.Collections.Generic;

@@ -2,12 +2,10 @@ using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using System.Linq;
 using System.Text;
-using SelraNia.Common.BIClasses;
 using SelraNia.Common.Logging;
 using System;
 using SelraNia.Common.Entities;
 using SelraNia.Common;
-using SelraNia.Common.Helpers;
 
 namespace SelraNia.Shared.Web.Common.Helpers
 {

@@ -1,11 +1,8 @@
 namespace SelraNia.Shared.Web.Common.Helpers
 {
     using System.Collections.Generic;
-    using SelraNia.Common.BaseObjects;
-    using SelraNia.Common.BaseObjects.cache;
     using SelraNia.Common.Entities;
     using SelraNia.Common.ExitPoints;
-    using SelraNia.Common.Utils;
     using SelraNia.Shared.Web.Common.Entities;
     using SelraNia.Shared.Web.Common.Entities.Admin;
     using SelraNia.Shared.Web.Common.Entities.Enums;

@@ -1,0 +1,9 @@
+namespace SelraNia.Common.ExitPoints
+{
+    /// <summary>
+    /// What an exit point gives back to the host.
+    /// </summary>
+    public interface IExitPointResult<T>
+    {
+    }
+}
