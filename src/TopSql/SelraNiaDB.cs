@@ -22,8 +22,9 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql
         /// provider factory its providerName names; NPoco picks its dialect from that provider.
         /// </summary>
         public SelraNiaDB(string connectionStringName)
-            : base(CreateConnection(connectionStringName),
-                   NPoco.DatabaseType.Resolve(GetFactory(connectionStringName).GetType().Name, GetConnectionString(connectionStringName).ProviderName))
+            : base(GetConnectionString(connectionStringName).ConnectionString,
+                   NPoco.DatabaseType.Resolve(GetFactory(connectionStringName).GetType().Name, GetConnectionString(connectionStringName).ProviderName),
+                   GetFactory(connectionStringName))
         {            
         }
 
@@ -38,13 +39,6 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql
         private static DbProviderFactory GetFactory(string connectionStringName)
         {
             return DbProviderFactories.GetFactory(GetConnectionString(connectionStringName).ProviderName);
-        }
-
-        private static DbConnection CreateConnection(string connectionStringName)
-        {
-            var connection = GetFactory(connectionStringName).CreateConnection();
-            connection.ConnectionString = GetConnectionString(connectionStringName).ConnectionString;
-            return connection;
         }
 
         /// <summary>
