@@ -25,7 +25,7 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql {
             /// Procedure: dbo.[GetGridItemDetails]
             /// </summary>
             public static NPoco.Sql GetGridItemDetails( System.Nullable<long> @docID,  System.Nullable<long> @principalID  ) {
-                var __sql = NPoco.Sql.Builder.Append(";exec dbo.[GetGridItemDetails] @DocID, @PrincipalID", new {  @docID,  @principalID });
+                var __sql = NPoco.Sql.Builder.Append(";exec dbo.[GetGridItemDetails] @DocID, @PrincipalID", new {  DocID = @docID,  PrincipalID = @principalID });
                 
                 return __sql;
             }
@@ -35,7 +35,7 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql {
             /// Procedure: dbo.[SetSubSearches]
             /// </summary>
             public static NPoco.Sql SetSubSearches( System.Nullable<long> @searchID,  string @subSearchIDs  ) {
-                var __sql = NPoco.Sql.Builder.Append(";exec dbo.[SetSubSearches] @SearchID, @SubSearchIDs", new {  @searchID,  @subSearchIDs });
+                var __sql = NPoco.Sql.Builder.Append(";exec dbo.[SetSubSearches] @SearchID, @SubSearchIDs", new {  SearchID = @searchID,  SubSearchIDs = @subSearchIDs });
                 
                 return __sql;
             }
@@ -45,7 +45,7 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql {
             /// Procedure: dbo.[GetItemsBriefInfo]
             /// </summary>
             public static NPoco.Sql GetItemsBriefInfo( string @itemIDs  ) {
-                var __sql = NPoco.Sql.Builder.Append(";exec dbo.[GetItemsBriefInfo] @ItemIDs", new {  @itemIDs });
+                var __sql = NPoco.Sql.Builder.Append(";exec dbo.[GetItemsBriefInfo] @ItemIDs", new {  ItemIDs = @itemIDs });
                 
                 return __sql;
             }
@@ -55,7 +55,7 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql {
             /// Procedure: dbo.[DocumentByID]
             /// </summary>
             public static NPoco.Sql DocumentByID( System.Nullable<long> @documentID  ) {
-                var __sql = NPoco.Sql.Builder.Append(";exec dbo.[DocumentByID] @DocumentID", new {  @documentID });
+                var __sql = NPoco.Sql.Builder.Append(";exec dbo.[DocumentByID] @DocumentID", new {  DocumentID = @documentID });
                 
                 return __sql;
             }
@@ -115,7 +115,7 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql {
             /// Procedure: dbo.[GroupCreate]
             /// </summary>
             public static NPoco.Sql GroupCreate( System.Nullable<long> @creator,  string @name,  string @emails,  string @ldapID,  System.Nullable<int> @authentication  ) {
-                var __sql = NPoco.Sql.Builder.Append(";exec dbo.[GroupCreate] @creator, @name, @emails, @LdapID, @Authentication", new {  @creator,  @name,  @emails,  @ldapID,  @authentication });
+                var __sql = NPoco.Sql.Builder.Append(";exec dbo.[GroupCreate] @creator, @name, @emails, @LdapID, @Authentication", new {  @creator,  @name,  @emails,  LdapID = @ldapID,  Authentication = @authentication });
                 
                 return __sql;
             }
@@ -138,7 +138,7 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql {
             /// Procedure: dbo.[DASHGetViewRights]
             /// </summary>
             public static NPoco.Sql DASHGetViewRights( string @viewIds  ) {
-                var __sql = NPoco.Sql.Builder.Append(";exec dbo.[DASHGetViewRights] @ViewIds", new {  @viewIds });
+                var __sql = NPoco.Sql.Builder.Append(";exec dbo.[DASHGetViewRights] @ViewIds", new {  ViewIds = @viewIds });
                 
                 return __sql;
             }
@@ -277,7 +277,7 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql {
             /// Procedure: dbo.[GetFeatureUsage]
             /// </summary>
             public static NPoco.Sql GetFeatureUsage( System.Nullable<int> @featureCode,  string @department,  System.Nullable<long> @subDomainID,  System.Nullable<System.DateTime> @fromDate,  System.Nullable<System.DateTime> @tillDate  ) {
-                var __sql = NPoco.Sql.Builder.Append(";exec dbo.[GetFeatureUsage] @FeatureCode, @Department, @SubDomainID, @FromDate, @TillDate", new {  @featureCode,  @department,  @subDomainID,  @fromDate,  @tillDate });
+                var __sql = NPoco.Sql.Builder.Append(";exec dbo.[GetFeatureUsage] @FeatureCode, @Department, @SubDomainID, @FromDate, @TillDate", new {  FeatureCode = @featureCode,  Department = @department,  SubDomainID = @subDomainID,  FromDate = @fromDate,  TillDate = @tillDate });
                 
                 return __sql;
             }
@@ -297,7 +297,7 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql {
             /// Procedure: dbo.[HasCrossDataSearch]
             /// </summary>
             public static NPoco.Sql HasCrossDataSearch( System.Nullable<long> @accountID  ) {
-                var __sql = NPoco.Sql.Builder.Append(";exec dbo.[HasCrossDataSearch] @AccountID", new {  @accountID });
+                var __sql = NPoco.Sql.Builder.Append(";exec dbo.[HasCrossDataSearch] @AccountID", new {  AccountID = @accountID });
                 
                 return __sql;
             }
@@ -310,7 +310,7 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql {
                 iD = (new System.Data.SqlClient.SqlParameter("@ID", System.Data.SqlDbType.BigInt));
                 iD.Direction = System.Data.ParameterDirection.Output;
                                 
-                var __sql = NPoco.Sql.Builder.Append(";exec dbo.[TemplateByName] @AccountID, @Name, @ID out", new {  @accountID,  @name,  iD });
+                var __sql = NPoco.Sql.Builder.Append(";exec dbo.[TemplateByName] @AccountID, @Name, @ID out", new {  AccountID = @accountID,  Name = @name,  ID = iD });
                 
                 return __sql;
             }
@@ -320,7 +320,7 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql {
             /// Procedure: dbo.[GetStateMachine]
             /// </summary>
             public static NPoco.Sql GetStateMachine( System.Nullable<long> @stateMachineID  ) {
-                var __sql = NPoco.Sql.Builder.Append(";exec dbo.[GetStateMachine] @StateMachineID", new {  @stateMachineID });
+                var __sql = NPoco.Sql.Builder.Append(";exec dbo.[GetStateMachine] @StateMachineID", new {  StateMachineID = @stateMachineID });
                 
                 return __sql;
             }
@@ -350,7 +350,7 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql {
             /// Procedure: dbo.[TransferDocs]
             /// </summary>
             public static NPoco.Sql TransferDocs( string @docIDs,  System.Nullable<long> @targetUser,  string @targetUserJob,  System.Nullable<long> @sourceUser,  string @sourceUserJob,  System.Nullable<long> @currentUser,  string @currentUserJob  ) {
-                var __sql = NPoco.Sql.Builder.Append(";exec dbo.[TransferDocs] @DocIDs, @TargetUser, @TargetUserJob, @SourceUser, @SourceUserJob, @CurrentUser, @CurrentUserJob", new {  @docIDs,  @targetUser,  @targetUserJob,  @sourceUser,  @sourceUserJob,  @currentUser,  @currentUserJob });
+                var __sql = NPoco.Sql.Builder.Append(";exec dbo.[TransferDocs] @DocIDs, @TargetUser, @TargetUserJob, @SourceUser, @SourceUserJob, @CurrentUser, @CurrentUserJob", new {  DocIDs = @docIDs,  TargetUser = @targetUser,  TargetUserJob = @targetUserJob,  SourceUser = @sourceUser,  SourceUserJob = @sourceUserJob,  CurrentUser = @currentUser,  CurrentUserJob = @currentUserJob });
                 
                 return __sql;
             }
@@ -360,7 +360,7 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql {
             /// Procedure: dbo.[LookupGetFieldID]
             /// </summary>
             public static NPoco.Sql LookupGetFieldID( System.Nullable<long> @lookupID  ) {
-                var __sql = NPoco.Sql.Builder.Append(";exec dbo.[LookupGetFieldID] @LookupID", new {  @lookupID });
+                var __sql = NPoco.Sql.Builder.Append(";exec dbo.[LookupGetFieldID] @LookupID", new {  LookupID = @lookupID });
                 
                 return __sql;
             }
@@ -370,7 +370,7 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql {
             /// Procedure: dbo.[UpdatesGetAll]
             /// </summary>
             public static NPoco.Sql UpdatesGetAll( System.Nullable<bool> @enabled  ) {
-                var __sql = NPoco.Sql.Builder.Append(";exec dbo.[UpdatesGetAll] @Enabled", new {  @enabled });
+                var __sql = NPoco.Sql.Builder.Append(";exec dbo.[UpdatesGetAll] @Enabled", new {  Enabled = @enabled });
                 
                 return __sql;
             }
@@ -393,7 +393,7 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql {
             /// Procedure: dbo.[GetDelegates]
             /// </summary>
             public static NPoco.Sql GetDelegates( System.Nullable<long> @subDomainID  ) {
-                var __sql = NPoco.Sql.Builder.Append(";exec dbo.[GetDelegates] @SubDomainID", new {  @subDomainID });
+                var __sql = NPoco.Sql.Builder.Append(";exec dbo.[GetDelegates] @SubDomainID", new {  SubDomainID = @subDomainID });
                 
                 return __sql;
             }
@@ -403,7 +403,7 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql {
             /// Procedure: dbo.[UpdatesGetByCodeName]
             /// </summary>
             public static NPoco.Sql UpdatesGetByCodeName( string @codeName,  System.Nullable<bool> @enabled  ) {
-                var __sql = NPoco.Sql.Builder.Append(";exec dbo.[UpdatesGetByCodeName] @CodeName, @Enabled", new {  @codeName,  @enabled });
+                var __sql = NPoco.Sql.Builder.Append(";exec dbo.[UpdatesGetByCodeName] @CodeName, @Enabled", new {  CodeName = @codeName,  Enabled = @enabled });
                 
                 return __sql;
             }
@@ -423,7 +423,7 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql {
             /// Procedure: dbo.[UpdatesGetByID]
             /// </summary>
             public static NPoco.Sql UpdatesGetByID( System.Nullable<long> @updateID,  System.Nullable<bool> @enabled  ) {
-                var __sql = NPoco.Sql.Builder.Append(";exec dbo.[UpdatesGetByID] @UpdateID, @Enabled", new {  @updateID,  @enabled });
+                var __sql = NPoco.Sql.Builder.Append(";exec dbo.[UpdatesGetByID] @UpdateID, @Enabled", new {  UpdateID = @updateID,  Enabled = @enabled });
                 
                 return __sql;
             }
@@ -433,7 +433,7 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql {
             /// Procedure: dbo.[NumeratorGetLastPublishDate]
             /// </summary>
             public static NPoco.Sql NumeratorGetLastPublishDate( System.Nullable<long> @templateID,  System.Nullable<long> @lookupID,  System.Nullable<long> @lookupValue  ) {
-                var __sql = NPoco.Sql.Builder.Append(";exec dbo.[NumeratorGetLastPublishDate] @TemplateID, @LookupID, @LookupValue", new {  @templateID,  @lookupID,  @lookupValue });
+                var __sql = NPoco.Sql.Builder.Append(";exec dbo.[NumeratorGetLastPublishDate] @TemplateID, @LookupID, @LookupValue", new {  TemplateID = @templateID,  LookupID = @lookupID,  LookupValue = @lookupValue });
                 
                 return __sql;
             }
@@ -453,7 +453,7 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql {
             /// Procedure: dbo.[AdminGetUsersByIDs]
             /// </summary>
             public static NPoco.Sql AdminGetUsersByIDs( string @membersString,  System.Nullable<bool> @showGroupMembers  ) {
-                var __sql = NPoco.Sql.Builder.Append(";exec dbo.[AdminGetUsersByIDs] @membersString, @ShowGroupMembers", new {  @membersString,  @showGroupMembers });
+                var __sql = NPoco.Sql.Builder.Append(";exec dbo.[AdminGetUsersByIDs] @membersString, @ShowGroupMembers", new {  @membersString,  ShowGroupMembers = @showGroupMembers });
                 
                 return __sql;
             }
@@ -463,7 +463,7 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql {
             /// Procedure: dbo.[UpdatesGetByVersion]
             /// </summary>
             public static NPoco.Sql UpdatesGetByVersion( System.Nullable<int> @versionMajor,  System.Nullable<int> @versionMinor,  System.Nullable<int> @versionBuild,  System.Nullable<int> @versionRevision,  System.Nullable<bool> @enabled  ) {
-                var __sql = NPoco.Sql.Builder.Append(";exec dbo.[UpdatesGetByVersion] @VersionMajor, @VersionMinor, @VersionBuild, @VersionRevision, @Enabled", new {  @versionMajor,  @versionMinor,  @versionBuild,  @versionRevision,  @enabled });
+                var __sql = NPoco.Sql.Builder.Append(";exec dbo.[UpdatesGetByVersion] @VersionMajor, @VersionMinor, @VersionBuild, @VersionRevision, @Enabled", new {  VersionMajor = @versionMajor,  VersionMinor = @versionMinor,  VersionBuild = @versionBuild,  VersionRevision = @versionRevision,  Enabled = @enabled });
                 
                 return __sql;
             }
@@ -483,7 +483,7 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql {
             /// Procedure: dbo.[GetAllowedOperations]
             /// </summary>
             public static NPoco.Sql GetAllowedOperations( System.Nullable<long> @userID  ) {
-                var __sql = NPoco.Sql.Builder.Append(";exec dbo.[GetAllowedOperations] @UserID", new {  @userID });
+                var __sql = NPoco.Sql.Builder.Append(";exec dbo.[GetAllowedOperations] @UserID", new {  UserID = @userID });
                 
                 return __sql;
             }
@@ -503,7 +503,7 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql {
             /// Procedure: dbo.[UpdatesGetPending]
             /// </summary>
             public static NPoco.Sql UpdatesGetPending( System.Nullable<int> @versionMajor,  System.Nullable<int> @versionMinor,  System.Nullable<int> @versionBuild,  System.Nullable<int> @versionRevision,  System.Nullable<int> @selfUpdate  ) {
-                var __sql = NPoco.Sql.Builder.Append(";exec dbo.[UpdatesGetPending] @VersionMajor, @VersionMinor, @VersionBuild, @VersionRevision, @SelfUpdate", new {  @versionMajor,  @versionMinor,  @versionBuild,  @versionRevision,  @selfUpdate });
+                var __sql = NPoco.Sql.Builder.Append(";exec dbo.[UpdatesGetPending] @VersionMajor, @VersionMinor, @VersionBuild, @VersionRevision, @SelfUpdate", new {  VersionMajor = @versionMajor,  VersionMinor = @versionMinor,  VersionBuild = @versionBuild,  VersionRevision = @versionRevision,  SelfUpdate = @selfUpdate });
                 
                 return __sql;
             }
@@ -523,7 +523,7 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql {
             /// Procedure: dbo.[DASHGetALLPerformingDelegateViews]
             /// </summary>
             public static NPoco.Sql DASHGetALLPerformingDelegateViews( System.Nullable<long> @principalID,  System.Nullable<long> @delegateID  ) {
-                var __sql = NPoco.Sql.Builder.Append(";exec dbo.[DASHGetALLPerformingDelegateViews] @PrincipalID, @DelegateID", new {  @principalID,  @delegateID });
+                var __sql = NPoco.Sql.Builder.Append(";exec dbo.[DASHGetALLPerformingDelegateViews] @PrincipalID, @DelegateID", new {  PrincipalID = @principalID,  DelegateID = @delegateID });
                 
                 return __sql;
             }
@@ -546,7 +546,7 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql {
             /// Procedure: dbo.[AdminGetUsersData]
             /// </summary>
             public static NPoco.Sql AdminGetUsersData( System.Nullable<long> @subDomainID,  string @roles,  System.Nullable<bool> @showDisables,  string @principalIDs  ) {
-                var __sql = NPoco.Sql.Builder.Append(";exec dbo.[AdminGetUsersData] @SubDomainID, @Roles, @ShowDisables, @principalIDs", new {  @subDomainID,  @roles,  @showDisables,  @principalIDs });
+                var __sql = NPoco.Sql.Builder.Append(";exec dbo.[AdminGetUsersData] @SubDomainID, @Roles, @ShowDisables, @principalIDs", new {  SubDomainID = @subDomainID,  Roles = @roles,  ShowDisables = @showDisables,  @principalIDs });
                 
                 return __sql;
             }
@@ -556,7 +556,7 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql {
             /// Procedure: dbo.[UpdatesLogGetByCodeName]
             /// </summary>
             public static NPoco.Sql UpdatesLogGetByCodeName( string @codeName  ) {
-                var __sql = NPoco.Sql.Builder.Append(";exec dbo.[UpdatesLogGetByCodeName] @CodeName", new {  @codeName });
+                var __sql = NPoco.Sql.Builder.Append(";exec dbo.[UpdatesLogGetByCodeName] @CodeName", new {  CodeName = @codeName });
                 
                 return __sql;
             }
@@ -576,7 +576,7 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql {
             /// Procedure: dbo.[UpdatesLogGetByID]
             /// </summary>
             public static NPoco.Sql UpdatesLogGetByID( System.Nullable<long> @updateID  ) {
-                var __sql = NPoco.Sql.Builder.Append(";exec dbo.[UpdatesLogGetByID] @UpdateID", new {  @updateID });
+                var __sql = NPoco.Sql.Builder.Append(";exec dbo.[UpdatesLogGetByID] @UpdateID", new {  UpdateID = @updateID });
                 
                 return __sql;
             }
@@ -586,7 +586,7 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql {
             /// Procedure: dbo.[UpdatesLogGetByVersion]
             /// </summary>
             public static NPoco.Sql UpdatesLogGetByVersion( System.Nullable<int> @versionMajor,  System.Nullable<int> @versionMinor,  System.Nullable<int> @versionBuild,  System.Nullable<int> @versionRevision  ) {
-                var __sql = NPoco.Sql.Builder.Append(";exec dbo.[UpdatesLogGetByVersion] @VersionMajor, @VersionMinor, @VersionBuild, @VersionRevision", new {  @versionMajor,  @versionMinor,  @versionBuild,  @versionRevision });
+                var __sql = NPoco.Sql.Builder.Append(";exec dbo.[UpdatesLogGetByVersion] @VersionMajor, @VersionMinor, @VersionBuild, @VersionRevision", new {  VersionMajor = @versionMajor,  VersionMinor = @versionMinor,  VersionBuild = @versionBuild,  VersionRevision = @versionRevision });
                 
                 return __sql;
             }
@@ -596,7 +596,7 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql {
             /// Procedure: dbo.[DASHGetGroups]
             /// </summary>
             public static NPoco.Sql DASHGetGroups( System.Nullable<long> @delegateID,  System.Nullable<bool> @isManagerOnly  ) {
-                var __sql = NPoco.Sql.Builder.Append(";exec dbo.[DASHGetGroups] @delegateID, @IsManagerOnly", new {  @delegateID,  @isManagerOnly });
+                var __sql = NPoco.Sql.Builder.Append(";exec dbo.[DASHGetGroups] @delegateID, @IsManagerOnly", new {  @delegateID,  IsManagerOnly = @isManagerOnly });
                 
                 return __sql;
             }
@@ -619,7 +619,7 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql {
             /// Procedure: dbo.[MeetingUpdate]
             /// </summary>
             public static NPoco.Sql MeetingUpdate( System.Nullable<long> @docID,  System.Nullable<long> @minutedBy,  string @agenda,  string @scratchpad,  System.Nullable<System.DateTime> @endDate,  System.Nullable<int> @updateMask  ) {
-                var __sql = NPoco.Sql.Builder.Append(";exec dbo.[MeetingUpdate] @DocID, @MinutedBy, @Agenda, @Scratchpad, @EndDate, @UpdateMask", new {  @docID,  @minutedBy,  @agenda,  @scratchpad,  @endDate,  @updateMask });
+                var __sql = NPoco.Sql.Builder.Append(";exec dbo.[MeetingUpdate] @DocID, @MinutedBy, @Agenda, @Scratchpad, @EndDate, @UpdateMask", new {  DocID = @docID,  MinutedBy = @minutedBy,  Agenda = @agenda,  Scratchpad = @scratchpad,  EndDate = @endDate,  UpdateMask = @updateMask });
                 
                 return __sql;
             }
@@ -639,7 +639,7 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql {
             /// Procedure: dbo.[MeetingUpdateDueDate]
             /// </summary>
             public static NPoco.Sql MeetingUpdateDueDate( System.Nullable<long> @meetingID  ) {
-                var __sql = NPoco.Sql.Builder.Append(";exec dbo.[MeetingUpdateDueDate] @MeetingID", new {  @meetingID });
+                var __sql = NPoco.Sql.Builder.Append(";exec dbo.[MeetingUpdateDueDate] @MeetingID", new {  MeetingID = @meetingID });
                 
                 return __sql;
             }
@@ -669,7 +669,7 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql {
             /// Procedure: dbo.[AddNotification]
             /// </summary>
             public static NPoco.Sql AddNotification( System.Nullable<long> @docID,  System.Nullable<long> @userID,  string @notificationType,  string @messageType,  System.Nullable<long> @accountID,  System.Nullable<long> @firstActivityID,  System.Nullable<bool> @isTo,  System.Nullable<long> @senderID  ) {
-                var __sql = NPoco.Sql.Builder.Append(";exec dbo.[AddNotification] @DocID, @UserID, @NotificationType, @MessageType, @AccountID, @FirstActivityID, @IsTo, @SenderID", new {  @docID,  @userID,  @notificationType,  @messageType,  @accountID,  @firstActivityID,  @isTo,  @senderID });
+                var __sql = NPoco.Sql.Builder.Append(";exec dbo.[AddNotification] @DocID, @UserID, @NotificationType, @MessageType, @AccountID, @FirstActivityID, @IsTo, @SenderID", new {  DocID = @docID,  UserID = @userID,  NotificationType = @notificationType,  MessageType = @messageType,  AccountID = @accountID,  FirstActivityID = @firstActivityID,  IsTo = @isTo,  SenderID = @senderID });
                 
                 return __sql;
             }
@@ -679,7 +679,7 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql {
             /// Procedure: dbo.[DistributionDequeue]
             /// </summary>
             public static NPoco.Sql DistributionDequeue( System.Nullable<long> @entryID  ) {
-                var __sql = NPoco.Sql.Builder.Append(";exec dbo.[DistributionDequeue] @EntryID", new {  @entryID });
+                var __sql = NPoco.Sql.Builder.Append(";exec dbo.[DistributionDequeue] @EntryID", new {  EntryID = @entryID });
                 
                 return __sql;
             }
@@ -689,7 +689,7 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql {
             /// Procedure: dbo.[DistributionEnqueue]
             /// </summary>
             public static NPoco.Sql DistributionEnqueue( string @data  ) {
-                var __sql = NPoco.Sql.Builder.Append(";exec dbo.[DistributionEnqueue] @Data", new {  @data });
+                var __sql = NPoco.Sql.Builder.Append(";exec dbo.[DistributionEnqueue] @Data", new {  Data = @data });
                 
                 return __sql;
             }
@@ -699,7 +699,7 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql {
             /// Procedure: dbo.[DistributionMarkAsHandled]
             /// </summary>
             public static NPoco.Sql DistributionMarkAsHandled( System.Nullable<int> @serviceID  ) {
-                var __sql = NPoco.Sql.Builder.Append(";exec dbo.[DistributionMarkAsHandled] @ServiceID", new {  @serviceID });
+                var __sql = NPoco.Sql.Builder.Append(";exec dbo.[DistributionMarkAsHandled] @ServiceID", new {  ServiceID = @serviceID });
                 
                 return __sql;
             }
@@ -709,7 +709,7 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql {
             /// Procedure: dbo.[PollingGetUpdates]
             /// </summary>
             public static NPoco.Sql PollingGetUpdates( System.Nullable<long> @principalID  ) {
-                var __sql = NPoco.Sql.Builder.Append(";exec dbo.[PollingGetUpdates] @PrincipalID", new {  @principalID });
+                var __sql = NPoco.Sql.Builder.Append(";exec dbo.[PollingGetUpdates] @PrincipalID", new {  PrincipalID = @principalID });
                 
                 return __sql;
             }
@@ -719,7 +719,7 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql {
             /// Procedure: dbo.[DASHGetAllViews]
             /// </summary>
             public static NPoco.Sql DASHGetAllViews( System.Nullable<long> @createdBy  ) {
-                var __sql = NPoco.Sql.Builder.Append(";exec dbo.[DASHGetAllViews] @CreatedBy", new {  @createdBy });
+                var __sql = NPoco.Sql.Builder.Append(";exec dbo.[DASHGetAllViews] @CreatedBy", new {  CreatedBy = @createdBy });
                 
                 return __sql;
             }
@@ -729,7 +729,7 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql {
             /// Procedure: dbo.[DistributionMarkForRetry]
             /// </summary>
             public static NPoco.Sql DistributionMarkForRetry( System.Nullable<long> @entryID,  System.Nullable<System.DateTime> @updateTime  ) {
-                var __sql = NPoco.Sql.Builder.Append(";exec dbo.[DistributionMarkForRetry] @EntryID, @UpdateTime", new {  @entryID,  @updateTime });
+                var __sql = NPoco.Sql.Builder.Append(";exec dbo.[DistributionMarkForRetry] @EntryID, @UpdateTime", new {  EntryID = @entryID,  UpdateTime = @updateTime });
                 
                 return __sql;
             }
@@ -749,7 +749,7 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql {
             /// Procedure: dbo.[DASHSaveView]
             /// </summary>
             public static NPoco.Sql DASHSaveView( string @name,  System.Nullable<long> @delegateID,  System.Nullable<long> @groupID,  System.Nullable<System.DateTime> @createdOn,  System.Nullable<bool> @isPublic,  System.Nullable<int> @active,  string @query,  string @columns,  System.Nullable<long> @viewID,  System.Nullable<bool> @isAdmin,  System.Nullable<bool> @isCopyItems,  System.Nullable<int> @copyItemsType,  System.Nullable<long> @stageID,  string @lang  ) {
-                var __sql = NPoco.Sql.Builder.Append(";exec dbo.[DASHSaveView] @Name, @DelegateID, @GroupID, @CreatedOn, @IsPublic, @Active, @Query, @Columns, @ViewID, @IsAdmin, @IsCopyItems, @CopyItemsType, @StageID, @Lang", new {  @name,  @delegateID,  @groupID,  @createdOn,  @isPublic,  @active,  @query,  @columns,  @viewID,  @isAdmin,  @isCopyItems,  @copyItemsType,  @stageID,  @lang });
+                var __sql = NPoco.Sql.Builder.Append(";exec dbo.[DASHSaveView] @Name, @DelegateID, @GroupID, @CreatedOn, @IsPublic, @Active, @Query, @Columns, @ViewID, @IsAdmin, @IsCopyItems, @CopyItemsType, @StageID, @Lang", new {  Name = @name,  DelegateID = @delegateID,  GroupID = @groupID,  CreatedOn = @createdOn,  IsPublic = @isPublic,  Active = @active,  Query = @query,  Columns = @columns,  ViewID = @viewID,  IsAdmin = @isAdmin,  IsCopyItems = @isCopyItems,  CopyItemsType = @copyItemsType,  StageID = @stageID,  Lang = @lang });
                 
                 return __sql;
             }
@@ -769,7 +769,7 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql {
             /// Procedure: dbo.[GaugeGetResults]
             /// </summary>
             public static NPoco.Sql GaugeGetResults( System.Nullable<int> @gaugeID,  System.Nullable<long> @accountID  ) {
-                var __sql = NPoco.Sql.Builder.Append(";exec dbo.[GaugeGetResults] @GaugeID, @AccountID", new {  @gaugeID,  @accountID });
+                var __sql = NPoco.Sql.Builder.Append(";exec dbo.[GaugeGetResults] @GaugeID, @AccountID", new {  GaugeID = @gaugeID,  AccountID = @accountID });
                 
                 return __sql;
             }
@@ -789,7 +789,7 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql {
             /// Procedure: dbo.[DASHGetSolutions]
             /// </summary>
             public static NPoco.Sql DASHGetSolutions( System.Nullable<bool> @getOnlyActive,  System.Nullable<long> @principalID  ) {
-                var __sql = NPoco.Sql.Builder.Append(";exec dbo.[DASHGetSolutions] @GetOnlyActive, @PrincipalID", new {  @getOnlyActive,  @principalID });
+                var __sql = NPoco.Sql.Builder.Append(";exec dbo.[DASHGetSolutions] @GetOnlyActive, @PrincipalID", new {  GetOnlyActive = @getOnlyActive,  PrincipalID = @principalID });
                 
                 return __sql;
             }
@@ -799,7 +799,7 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql {
             /// Procedure: dbo.[GetAndMarkNextDistribution]
             /// </summary>
             public static NPoco.Sql GetAndMarkNextDistribution( System.Nullable<int> @serviceID  ) {
-                var __sql = NPoco.Sql.Builder.Append(";exec dbo.[GetAndMarkNextDistribution] @ServiceID", new {  @serviceID });
+                var __sql = NPoco.Sql.Builder.Append(";exec dbo.[GetAndMarkNextDistribution] @ServiceID", new {  ServiceID = @serviceID });
                 
                 return __sql;
             }

@@ -11,8 +11,8 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql
             {
                 var sql = NPoco.Sql.Builder.Append(";exec dbo.[netsqlazman_AuthorizationAttributeDelete] @AuthorizationAttributeId, @ApplicationId", new
                 {
-                    authorizationAttributeId = authorizationAttributeId,
-                    applicationId = applicationId,
+                    AuthorizationAttributeId = authorizationAttributeId,
+                    ApplicationId = applicationId,
                 });
                 return sql;
             }
@@ -21,10 +21,10 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql
             {
                 var sql = NPoco.Sql.Builder.Append(";exec dbo.[netsqlazman_AuthorizationAttributeUpdate] @AttributeKey, @AttributeValue, @Original_AuthorizationAttributeId, @ApplicationId", new
                 {
-                    attributeKey = attributeKey,
-                    attributeValue = attributeValue,
-                    original_AuthorizationAttributeId = original_AuthorizationAttributeId,
-                    applicationId = applicationId,
+                    AttributeKey = attributeKey,
+                    AttributeValue = attributeValue,
+                    Original_AuthorizationAttributeId = original_AuthorizationAttributeId,
+                    ApplicationId = applicationId,
                 });
                 return sql;
             }
@@ -35,8 +35,8 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql
                 members_cur.Direction = System.Data.ParameterDirection.Output;
                 var sql = NPoco.Sql.Builder.Append(";exec dbo.[netsqlazman_ExecuteLDAPQuery] @LDAPPATH, @LDAPQUERY, @members_cur out", new
                 {
-                    lDAPPATH = lDAPPATH,
-                    lDAPQUERY = lDAPQUERY,
+                    LDAPPATH = lDAPPATH,
+                    LDAPQUERY = lDAPQUERY,
                     members_cur = members_cur,
                 });
                 return sql;
@@ -46,12 +46,12 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql
             {
                 var sql = NPoco.Sql.Builder.Append(";exec dbo.[netsqlazman_IsAMemberOfGroup] @GROUPTYPE, @GROUPOBJECTSID, @NETSQLAZMANMODE, @LDAPPATH, @TOKEN, @USERGROUPSCOUNT", new
                 {
-                    gROUPTYPE = gROUPTYPE,
-                    gROUPOBJECTSID = gROUPOBJECTSID,
-                    nETSQLAZMANMODE = nETSQLAZMANMODE,
-                    lDAPPATH = lDAPPATH,
-                    tOKEN = tOKEN,
-                    uSERGROUPSCOUNT = uSERGROUPSCOUNT,
+                    GROUPTYPE = gROUPTYPE,
+                    GROUPOBJECTSID = gROUPOBJECTSID,
+                    NETSQLAZMANMODE = nETSQLAZMANMODE,
+                    LDAPPATH = lDAPPATH,
+                    TOKEN = tOKEN,
+                    USERGROUPSCOUNT = uSERGROUPSCOUNT,
                 });
                 return sql;
             }
@@ -62,16 +62,16 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql
                 aUTHORIZATION_TYPE.Direction = System.Data.ParameterDirection.Output;
                 var sql = NPoco.Sql.Builder.Append(";exec dbo.[netsqlazman_DirectCheckAccess] @STORENAME, @APPLICATIONNAME, @ITEMNAME, @OPERATIONSONLY, @TOKEN, @USERGROUPSCOUNT, @VALIDFOR, @LDAPPATH, @AUTHORIZATION_TYPE out, @RETRIEVEATTRIBUTES", new
                 {
-                    sTORENAME = sTORENAME,
-                    aPPLICATIONNAME = aPPLICATIONNAME,
-                    iTEMNAME = iTEMNAME,
-                    oPERATIONSONLY = oPERATIONSONLY,
-                    tOKEN = tOKEN,
-                    uSERGROUPSCOUNT = uSERGROUPSCOUNT,
-                    vALIDFOR = vALIDFOR,
-                    lDAPPATH = lDAPPATH,
-                    aUTHORIZATION_TYPE = aUTHORIZATION_TYPE,
-                    rETRIEVEATTRIBUTES = rETRIEVEATTRIBUTES,
+                    STORENAME = sTORENAME,
+                    APPLICATIONNAME = aPPLICATIONNAME,
+                    ITEMNAME = iTEMNAME,
+                    OPERATIONSONLY = oPERATIONSONLY,
+                    TOKEN = tOKEN,
+                    USERGROUPSCOUNT = uSERGROUPSCOUNT,
+                    VALIDFOR = vALIDFOR,
+                    LDAPPATH = lDAPPATH,
+                    AUTHORIZATION_TYPE = aUTHORIZATION_TYPE,
+                    RETRIEVEATTRIBUTES = rETRIEVEATTRIBUTES,
                 });
                 return sql;
             }
@@ -89,9 +89,9 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql
             {
                 var sql = NPoco.Sql.Builder.Append(";exec dbo.[netsqlazman_BizRuleInsert] @BizRuleSource, @BizRuleLanguage, @CompiledAssembly", new
                 {
-                    bizRuleSource = bizRuleSource,
-                    bizRuleLanguage = bizRuleLanguage,
-                    compiledAssembly = compiledAssembly,
+                    BizRuleSource = bizRuleSource,
+                    BizRuleLanguage = bizRuleLanguage,
+                    CompiledAssembly = compiledAssembly,
                 });
                 return sql;
             }
@@ -100,8 +100,8 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql
             {
                 var sql = NPoco.Sql.Builder.Append(";exec dbo.[netsqlazman_StoreInsert] @Name, @Description", new
                 {
-                    name = name,
-                    description = description,
+                    Name = name,
+                    Description = description,
                 });
                 return sql;
             }
@@ -148,7 +148,7 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql
             {
                 var sql = NPoco.Sql.Builder.Append(";exec dbo.[PUtil_ImportExternalFields] @FieldID, @deleteFeed", new
                 {
-                    fieldID = fieldID,
+                    FieldID = fieldID,
                     deleteFeed = deleteFeed,
                 });
                 return sql;

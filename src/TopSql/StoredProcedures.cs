@@ -23,19 +23,19 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql
 			public static NPoco.Sql DashSaveDispatcherSettings(long? principalID, int? autoRefreshRate, int? verificationCountdownTime, int? numberOfButtons)
 			{
 				return NPoco.Sql.Builder
-					.Append(";exec dbo.[DashSaveDispatcherSettings] @PrincipalID, @AutoRefreshRate, @VerificationCountdownTime, @NumberOfButtons", new { principalID = principalID, autoRefreshRate = autoRefreshRate, verificationCountdownTime = verificationCountdownTime, numberOfButtons = numberOfButtons });
+					.Append(";exec dbo.[DashSaveDispatcherSettings] @PrincipalID, @AutoRefreshRate, @VerificationCountdownTime, @NumberOfButtons", new { PrincipalID = principalID, AutoRefreshRate = autoRefreshRate, VerificationCountdownTime = verificationCountdownTime, NumberOfButtons = numberOfButtons });
 			}
 			
 			public static NPoco.Sql IsEmployeeOf(long? employeeID, string managerIDs)
 			{
 				return NPoco.Sql.Builder
-					.Append(";exec dbo.[IsEmployeeOf] @EmployeeID, @ManagerIDs", new { employeeID = employeeID, managerIDs = managerIDs });
+					.Append(";exec dbo.[IsEmployeeOf] @EmployeeID, @ManagerIDs", new { EmployeeID = employeeID, ManagerIDs = managerIDs });
 			}
 			
 			public static NPoco.Sql AdminGetUsers(string searchString, string department, string userTypeFilter, int? authentication, string roleFilter, bool? showGroupMembers)
 			{
 				return NPoco.Sql.Builder
-					.Append(";exec dbo.[AdminGetUsers] @searchString, @department, @userTypeFilter, @authentication, @roleFilter, @ShowGroupMembers", new { searchString = searchString, department = department, userTypeFilter = userTypeFilter, authentication = authentication, roleFilter = roleFilter, showGroupMembers = showGroupMembers });
+					.Append(";exec dbo.[AdminGetUsers] @searchString, @department, @userTypeFilter, @authentication, @roleFilter, @ShowGroupMembers", new { searchString = searchString, department = department, userTypeFilter = userTypeFilter, authentication = authentication, roleFilter = roleFilter, ShowGroupMembers = showGroupMembers });
 			}
 			
 			public static NPoco.Sql GetNextNotification(string processID)
@@ -47,7 +47,7 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql
 			public static NPoco.Sql IsManagerOf(long? managerID, string employeeIDs)
 			{
 				return NPoco.Sql.Builder
-					.Append(";exec dbo.[IsManagerOf] @ManagerID, @EmployeeIDs", new { managerID = managerID, employeeIDs = employeeIDs });
+					.Append(";exec dbo.[IsManagerOf] @ManagerID, @EmployeeIDs", new { ManagerID = managerID, EmployeeIDs = employeeIDs });
 			}
 			
 			public static NPoco.Sql PrincipalGetFolders(long? principalID)
@@ -59,13 +59,13 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql
 			public static NPoco.Sql RegisterServer(string serverName)
 			{
 				return NPoco.Sql.Builder
-					.Append(";exec dbo.[RegisterServer] @ServerName", new { serverName = serverName });
+					.Append(";exec dbo.[RegisterServer] @ServerName", new { ServerName = serverName });
 			}
 			
 			public static NPoco.Sql GetTableVersion(string tableName)
 			{
 				return NPoco.Sql.Builder
-					.Append(";exec dbo.[GetTableVersion] @TableName", new { tableName = tableName });
+					.Append(";exec dbo.[GetTableVersion] @TableName", new { TableName = tableName });
 			}
 			
 			public static NPoco.Sql GetVersionID(int? major, int? minor, int? build, int? revision, out System.Data.SqlClient.SqlParameter versionID)
@@ -73,7 +73,7 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql
 				versionID = new System.Data.SqlClient.SqlParameter("@VersionID", System.Data.SqlDbType.BigInt) { Direction = System.Data.ParameterDirection.Output };
 				
 				return NPoco.Sql.Builder
-					.Append(";exec dbo.[GetVersionID] @Major, @Minor, @Build, @Revision, @VersionID out", new { major = major, minor = minor, build = build, revision = revision, versionID = versionID });
+					.Append(";exec dbo.[GetVersionID] @Major, @Minor, @Build, @Revision, @VersionID out", new { Major = major, Minor = minor, Build = build, Revision = revision, VersionID = versionID });
 			}
 			
 			public static NPoco.Sql PrincipalSetAccessRights(long? principalID, long? principalIDwithRights, int? accessRight, bool? removeFromRelatedObjects)
@@ -91,7 +91,7 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql
 			public static NPoco.Sql LookupGetAuthorizedPrincipals(long? lookupID)
 			{
 				return NPoco.Sql.Builder
-					.Append(";exec dbo.[LookupGetAuthorizedPrincipals] @LookupID", new { lookupID = lookupID });
+					.Append(";exec dbo.[LookupGetAuthorizedPrincipals] @LookupID", new { LookupID = lookupID });
 			}
 			
 			public static NPoco.Sql PrincipalSetDelegates(long? principalID, string delegateIDs, int? accessRight)
@@ -109,7 +109,7 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql
 			public static NPoco.Sql WEBCopyAttachments(long? principalID, long? delegateID, long? oldDocID, long? newDocID)
 			{
 				return NPoco.Sql.Builder
-					.Append(";exec dbo.[WEBCopyAttachments] @PrincipalID, @DelegateID, @OldDocID, @NewDocID", new { principalID = principalID, delegateID = delegateID, oldDocID = oldDocID, newDocID = newDocID });
+					.Append(";exec dbo.[WEBCopyAttachments] @PrincipalID, @DelegateID, @OldDocID, @NewDocID", new { PrincipalID = principalID, DelegateID = delegateID, OldDocID = oldDocID, NewDocID = newDocID });
 			}
 			
 			public static NPoco.Sql PrincipalSetEmails(long? principalID, string emails)
@@ -121,7 +121,7 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql
 			public static NPoco.Sql SynchronizeDelegateFolders(long? principalID, long? delegateID)
 			{
 				return NPoco.Sql.Builder
-					.Append(";exec dbo.[SynchronizeDelegateFolders] @PrincipalID, @DelegateID", new { principalID = principalID, delegateID = delegateID });
+					.Append(";exec dbo.[SynchronizeDelegateFolders] @PrincipalID, @DelegateID", new { PrincipalID = principalID, DelegateID = delegateID });
 			}
 			
 			public static NPoco.Sql SystemSettingsWrite(string section, string name, string value)
@@ -133,13 +133,13 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql
 			public static NPoco.Sql WEBGetUsers(string str, bool? isMultiselect, long? groupID, bool? limitToTeamMembers)
 			{
 				return NPoco.Sql.Builder
-					.Append(";exec dbo.[WEBGetUsers] @str, @IsMultiselect, @GroupID, @LimitToTeamMembers", new { str = str, isMultiselect = isMultiselect, groupID = groupID, limitToTeamMembers = limitToTeamMembers });
+					.Append(";exec dbo.[WEBGetUsers] @str, @IsMultiselect, @GroupID, @LimitToTeamMembers", new { str = str, IsMultiselect = isMultiselect, GroupID = groupID, LimitToTeamMembers = limitToTeamMembers });
 			}
 			
 			public static NPoco.Sql SetDelegateNotificationOptions(long? principalID, long? delegateID, int? options, string email)
 			{
 				return NPoco.Sql.Builder
-					.Append(";exec dbo.[SetDelegateNotificationOptions] @PrincipalID, @DelegateID, @Options, @Email", new { principalID = principalID, delegateID = delegateID, options = options, email = email });
+					.Append(";exec dbo.[SetDelegateNotificationOptions] @PrincipalID, @DelegateID, @Options, @Email", new { PrincipalID = principalID, DelegateID = delegateID, Options = options, Email = email });
 			}
 			
 			public static NPoco.Sql PrincipalsByEmail(string email)
@@ -151,43 +151,43 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql
 			public static NPoco.Sql UpdateTableVersion(string tableName)
 			{
 				return NPoco.Sql.Builder
-					.Append(";exec dbo.[UpdateTableVersion] @TableName", new { tableName = tableName });
+					.Append(";exec dbo.[UpdateTableVersion] @TableName", new { TableName = tableName });
 			}
 			
 			public static NPoco.Sql SetChildrenOrdinal(long? parentID, string childIDs)
 			{
 				return NPoco.Sql.Builder
-					.Append(";exec dbo.[SetChildrenOrdinal] @ParentID, @ChildIDs", new { parentID = parentID, childIDs = childIDs });
+					.Append(";exec dbo.[SetChildrenOrdinal] @ParentID, @ChildIDs", new { ParentID = parentID, ChildIDs = childIDs });
 			}
 			
 			public static NPoco.Sql UploadLicense(string license, bool? isSubDomain, string domainName, long? subDomainID)
 			{
 				return NPoco.Sql.Builder
-					.Append(";exec dbo.[UploadLicense] @License, @IsSubDomain, @DomainName, @SubDomainID", new { license = license, isSubDomain = isSubDomain, domainName = domainName, subDomainID = subDomainID });
+					.Append(";exec dbo.[UploadLicense] @License, @IsSubDomain, @DomainName, @SubDomainID", new { License = license, IsSubDomain = isSubDomain, DomainName = domainName, SubDomainID = subDomainID });
 			}
 			
 			public static NPoco.Sql UserAuthenticationByGuid(string guid)
 			{
 				return NPoco.Sql.Builder
-					.Append(";exec dbo.[UserAuthenticationByGuid] @Guid", new { guid = guid });
+					.Append(";exec dbo.[UserAuthenticationByGuid] @Guid", new { Guid = guid });
 			}
 			
 			public static NPoco.Sql DASHGetStatisticRights(string statisticIds)
 			{
 				return NPoco.Sql.Builder
-					.Append(";exec dbo.[DASHGetStatisticRights] @StatisticIds", new { statisticIds = statisticIds });
+					.Append(";exec dbo.[DASHGetStatisticRights] @StatisticIds", new { StatisticIds = statisticIds });
 			}
 			
 			public static NPoco.Sql ReportAddToFavorites(long? accountID, string reportIDs)
 			{
 				return NPoco.Sql.Builder
-					.Append(";exec dbo.[ReportAddToFavorites] @accountID, @ReportIDs", new { accountID = accountID, reportIDs = reportIDs });
+					.Append(";exec dbo.[ReportAddToFavorites] @accountID, @ReportIDs", new { accountID = accountID, ReportIDs = reportIDs });
 			}
 			
 			public static NPoco.Sql UserAuthenticationDeleteUser(string loginName)
 			{
 				return NPoco.Sql.Builder
-					.Append(";exec dbo.[UserAuthenticationDeleteUser] @LoginName", new { loginName = loginName });
+					.Append(";exec dbo.[UserAuthenticationDeleteUser] @LoginName", new { LoginName = loginName });
 			}
 			
 			public static NPoco.Sql ReportCreate(string name, long? accountID, long? userID, long? ownerID, int? reportType, string regularUsers, string adminUsers, bool? addToFavorites, string criterias, string fields, bool? responseColumn, bool? statusColumn, out System.Data.SqlClient.SqlParameter reportID)
@@ -201,7 +201,7 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql
 			public static NPoco.Sql UserAuthenticationUpdate(string uniqueID, string pIN1, string pIN2)
 			{
 				return NPoco.Sql.Builder
-					.Append(";exec dbo.[UserAuthenticationUpdate] @UniqueID, @PIN1, @PIN2", new { uniqueID = uniqueID, pIN1 = pIN1, pIN2 = pIN2 });
+					.Append(";exec dbo.[UserAuthenticationUpdate] @UniqueID, @PIN1, @PIN2", new { UniqueID = uniqueID, PIN1 = pIN1, PIN2 = pIN2 });
 			}
 			
 			public static NPoco.Sql ReportDelete(string reportIDs)
@@ -213,7 +213,7 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql
 			public static NPoco.Sql UserAuthenticationByLoginName(string loginName)
 			{
 				return NPoco.Sql.Builder
-					.Append(";exec dbo.[UserAuthenticationByLoginName] @LoginName", new { loginName = loginName });
+					.Append(";exec dbo.[UserAuthenticationByLoginName] @LoginName", new { LoginName = loginName });
 			}
 			
 			public static NPoco.Sql ReportGetAvailable(long? userID, string groupIDs, int? roleMask)
@@ -227,7 +227,7 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql
 				value = new System.Data.SqlClient.SqlParameter("@Value", System.Data.SqlDbType.Variant) { Direction = System.Data.ParameterDirection.Output };
 				
 				return NPoco.Sql.Builder
-					.Append(";exec dbo.[VariableGet] @Name, @Value out", new { name = name, value = value });
+					.Append(";exec dbo.[VariableGet] @Name, @Value out", new { Name = name, Value = value });
 			}
 			
 			public static NPoco.Sql ReportGetFavorites(long? accountID)
@@ -251,13 +251,13 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql
 			public static NPoco.Sql TemplateGetIdNameFieldsDefaults(long? templateID)
 			{
 				return NPoco.Sql.Builder
-					.Append(";exec dbo.[TemplateGetIdNameFieldsDefaults] @TemplateID", new { templateID = templateID });
+					.Append(";exec dbo.[TemplateGetIdNameFieldsDefaults] @TemplateID", new { TemplateID = templateID });
 			}
 			
 			public static NPoco.Sql DASHGetManagersBaseDataAll(long? principalID, long? viewerID, long? solutionID, long? docType, DateTime? startDate, DateTime? endDate, string templateID, string statusIDs, string userRole, int? showArchived, string dateField)
 			{
 				return NPoco.Sql.Builder
-					.Append(";exec dbo.[DASHGetManagersBaseDataAll] @PrincipalID, @ViewerID, @SolutionID, @DocType, @StartDate, @EndDate, @TemplateID, @StatusIDs, @UserRole, @ShowArchived, @DateField", new { principalID = principalID, viewerID = viewerID, solutionID = solutionID, docType = docType, startDate = startDate, endDate = endDate, templateID = templateID, statusIDs = statusIDs, userRole = userRole, showArchived = showArchived, dateField = dateField });
+					.Append(";exec dbo.[DASHGetManagersBaseDataAll] @PrincipalID, @ViewerID, @SolutionID, @DocType, @StartDate, @EndDate, @TemplateID, @StatusIDs, @UserRole, @ShowArchived, @DateField", new { PrincipalID = principalID, ViewerID = viewerID, SolutionID = solutionID, DocType = docType, StartDate = startDate, EndDate = endDate, TemplateID = templateID, StatusIDs = statusIDs, UserRole = userRole, ShowArchived = showArchived, DateField = dateField });
 			}
 			
 			public static NPoco.Sql ReportRemoveFromFavorites(long? accountID, string reportIDs)
@@ -269,7 +269,7 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql
 			public static NPoco.Sql PollingEntryAdd(long? principalID, long? delegateID, long? entityID, int? entityType, int? eventType)
 			{
 				return NPoco.Sql.Builder
-					.Append(";exec dbo.[PollingEntryAdd] @PrincipalID, @DelegateID, @EntityID, @EntityType, @EventType", new { principalID = principalID, delegateID = delegateID, entityID = entityID, entityType = entityType, eventType = eventType });
+					.Append(";exec dbo.[PollingEntryAdd] @PrincipalID, @DelegateID, @EntityID, @EntityType, @EventType", new { PrincipalID = principalID, DelegateID = delegateID, EntityID = entityID, EntityType = entityType, EventType = eventType });
 			}
 			
 			public static NPoco.Sql ReportSetRights(long? reportID, string regularUsers, string adminUsers)
@@ -281,7 +281,7 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql
 			public static NPoco.Sql PollingEntryRemove(long? principalID, long? delegateID, long? entityID)
 			{
 				return NPoco.Sql.Builder
-					.Append(";exec dbo.[PollingEntryRemove] @PrincipalID, @DelegateID, @EntityID", new { principalID = principalID, delegateID = delegateID, entityID = entityID });
+					.Append(";exec dbo.[PollingEntryRemove] @PrincipalID, @DelegateID, @EntityID", new { PrincipalID = principalID, DelegateID = delegateID, EntityID = entityID });
 			}
 			
 			public static NPoco.Sql SearchAddToFavorites(long? accountID, string searchIDs)
@@ -293,7 +293,7 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql
 			public static NPoco.Sql AdminSetExportAttachmentsOptions(string exportPathUrl, string fieldIDs, string exportValue)
 			{
 				return NPoco.Sql.Builder
-					.Append(";exec dbo.[AdminSetExportAttachmentsOptions] @ExportPathUrl, @FieldIDs, @ExportValue", new { exportPathUrl = exportPathUrl, fieldIDs = fieldIDs, exportValue = exportValue });
+					.Append(";exec dbo.[AdminSetExportAttachmentsOptions] @ExportPathUrl, @FieldIDs, @ExportValue", new { ExportPathUrl = exportPathUrl, FieldIDs = fieldIDs, ExportValue = exportValue });
 			}
 			
 			public static NPoco.Sql SearchCreate(string name, string abql, long? accountID, long? userID, int? searchType, long? ownerID, int? crossData, string regularUsers, string adminUsers, string userDirectives, bool? addToFavorites, out System.Data.SqlClient.SqlParameter searchID)
@@ -313,7 +313,7 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql
 			public static NPoco.Sql DisableCloneUsers(string principalIDs)
 			{
 				return NPoco.Sql.Builder
-					.Append(";exec dbo.[DisableCloneUsers] @PrincipalIDs", new { principalIDs = principalIDs });
+					.Append(";exec dbo.[DisableCloneUsers] @PrincipalIDs", new { PrincipalIDs = principalIDs });
 			}
 			
 			public static NPoco.Sql SearchDelete(string searchIDs)
@@ -325,7 +325,7 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql
 			public static NPoco.Sql ReportSetDetails(long? reportID, string name, int? reportType, long? ownerID, string criterias, string fields, bool? responseColumn, bool? statusColumn)
 			{
 				return NPoco.Sql.Builder
-					.Append(";exec dbo.[ReportSetDetails] @reportID, @name, @ReportType, @ownerID, @criterias, @fields, @responseColumn, @statusColumn", new { reportID = reportID, name = name, reportType = reportType, ownerID = ownerID, criterias = criterias, fields = fields, responseColumn = responseColumn, statusColumn = statusColumn });
+					.Append(";exec dbo.[ReportSetDetails] @reportID, @name, @ReportType, @ownerID, @criterias, @fields, @responseColumn, @statusColumn", new { reportID = reportID, name = name, ReportType = reportType, ownerID = ownerID, criterias = criterias, fields = fields, responseColumn = responseColumn, statusColumn = statusColumn });
 			}
 			
 			public static NPoco.Sql SearchExists(long? ownerID, string name)
@@ -343,7 +343,7 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql
 			public static NPoco.Sql UpdatesAdd(int? versionMajor, int? versionMinor, int? versionBuild, int? versionRevision, string codeName, string description, string updateURI, bool? runLocally, bool? selfUpdate, bool? silentMode, short? installOrder, bool? uninstallFirst, bool? critical, bool? enabled, string modifiedBy, DateTime? modifiedOn)
 			{
 				return NPoco.Sql.Builder
-					.Append(";exec dbo.[UpdatesAdd] @VersionMajor, @VersionMinor, @VersionBuild, @VersionRevision, @CodeName, @Description, @UpdateURI, @RunLocally, @SelfUpdate, @SilentMode, @InstallOrder, @UninstallFirst, @Critical, @Enabled, @ModifiedBy, @ModifiedOn", new { versionMajor = versionMajor, versionMinor = versionMinor, versionBuild = versionBuild, versionRevision = versionRevision, codeName = codeName, description = description, updateURI = updateURI, runLocally = runLocally, selfUpdate = selfUpdate, silentMode = silentMode, installOrder = installOrder, uninstallFirst = uninstallFirst, critical = critical, enabled = enabled, modifiedBy = modifiedBy, modifiedOn = modifiedOn });
+					.Append(";exec dbo.[UpdatesAdd] @VersionMajor, @VersionMinor, @VersionBuild, @VersionRevision, @CodeName, @Description, @UpdateURI, @RunLocally, @SelfUpdate, @SilentMode, @InstallOrder, @UninstallFirst, @Critical, @Enabled, @ModifiedBy, @ModifiedOn", new { VersionMajor = versionMajor, VersionMinor = versionMinor, VersionBuild = versionBuild, VersionRevision = versionRevision, CodeName = codeName, Description = description, UpdateURI = updateURI, RunLocally = runLocally, SelfUpdate = selfUpdate, SilentMode = silentMode, InstallOrder = installOrder, UninstallFirst = uninstallFirst, Critical = critical, Enabled = enabled, ModifiedBy = modifiedBy, ModifiedOn = modifiedOn });
 			}
 			
 			public static NPoco.Sql SearchGetFavorites(long? accountID)
@@ -355,7 +355,7 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql
 			public static NPoco.Sql UpdatesModify(long? updateID, int? versionMajor, int? versionMinor, int? versionBuild, int? versionRevision, string codeName, string description, string updateURI, bool? runLocally, bool? selfUpdate, bool? silenMode, short? installOrder, bool? uninstallFirst, bool? critical, bool? enabled, string modifiedBy)
 			{
 				return NPoco.Sql.Builder
-					.Append(";exec dbo.[UpdatesModify] @UpdateID, @VersionMajor, @VersionMinor, @VersionBuild, @VersionRevision, @CodeName, @Description, @UpdateURI, @RunLocally, @SelfUpdate, @SilenMode, @InstallOrder, @UninstallFirst, @Critical, @Enabled, @ModifiedBy", new { updateID = updateID, versionMajor = versionMajor, versionMinor = versionMinor, versionBuild = versionBuild, versionRevision = versionRevision, codeName = codeName, description = description, updateURI = updateURI, runLocally = runLocally, selfUpdate = selfUpdate, silenMode = silenMode, installOrder = installOrder, uninstallFirst = uninstallFirst, critical = critical, enabled = enabled, modifiedBy = modifiedBy });
+					.Append(";exec dbo.[UpdatesModify] @UpdateID, @VersionMajor, @VersionMinor, @VersionBuild, @VersionRevision, @CodeName, @Description, @UpdateURI, @RunLocally, @SelfUpdate, @SilenMode, @InstallOrder, @UninstallFirst, @Critical, @Enabled, @ModifiedBy", new { UpdateID = updateID, VersionMajor = versionMajor, VersionMinor = versionMinor, VersionBuild = versionBuild, VersionRevision = versionRevision, CodeName = codeName, Description = description, UpdateURI = updateURI, RunLocally = runLocally, SelfUpdate = selfUpdate, SilenMode = silenMode, InstallOrder = installOrder, UninstallFirst = uninstallFirst, Critical = critical, Enabled = enabled, ModifiedBy = modifiedBy });
 			}
 			
 			public static NPoco.Sql SearchGetStrongRights(string searchIDs, long? accountID)
@@ -369,13 +369,13 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql
 				value = new System.Data.SqlClient.SqlParameter("@Value", System.Data.SqlDbType.DateTime) { Direction = System.Data.ParameterDirection.Output };
 				
 				return NPoco.Sql.Builder
-					.Append(";exec dbo.[VariableGetDate] @Name, @Value out", new { name = name, value = value });
+					.Append(";exec dbo.[VariableGetDate] @Name, @Value out", new { Name = name, Value = value });
 			}
 			
 			public static NPoco.Sql ABRemovePrincipalRights(long? subDomainID)
 			{
 				return NPoco.Sql.Builder
-					.Append(";exec dbo.[ABRemovePrincipalRights] @SubDomainID", new { subDomainID = subDomainID });
+					.Append(";exec dbo.[ABRemovePrincipalRights] @SubDomainID", new { SubDomainID = subDomainID });
 			}
 			
 			public static NPoco.Sql SearchRemoveFromFavorites(long? accountID, string searchIDs)
@@ -389,13 +389,13 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql
 				value = new System.Data.SqlClient.SqlParameter("@Value", System.Data.SqlDbType.BigInt) { Direction = System.Data.ParameterDirection.Output };
 				
 				return NPoco.Sql.Builder
-					.Append(";exec dbo.[VariableGetNumber] @Name, @Value out", new { name = name, value = value });
+					.Append(";exec dbo.[VariableGetNumber] @Name, @Value out", new { Name = name, Value = value });
 			}
 			
 			public static NPoco.Sql ABRemoveManagerEmplyoees(string subDomain)
 			{
 				return NPoco.Sql.Builder
-					.Append(";exec dbo.[ABRemoveManagerEmplyoees] @SubDomain", new { subDomain = subDomain });
+					.Append(";exec dbo.[ABRemoveManagerEmplyoees] @SubDomain", new { SubDomain = subDomain });
 			}
 			
 			public static NPoco.Sql SearchSetDetails(long? searchID, string name, string abql, int? searchType, long? ownerID, int? crossData)
@@ -409,19 +409,19 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql
 				value = new System.Data.SqlClient.SqlParameter("@Value", System.Data.SqlDbType.NVarChar) { Direction = System.Data.ParameterDirection.Output, Size = 4000 };
 				
 				return NPoco.Sql.Builder
-					.Append(";exec dbo.[VariableGetString] @Name, @Value out", new { name = name, value = value });
+					.Append(";exec dbo.[VariableGetString] @Name, @Value out", new { Name = name, Value = value });
 			}
 			
 			public static NPoco.Sql GetSubDomainUserEmailsList(long? subDomainID)
 			{
 				return NPoco.Sql.Builder
-					.Append(";exec dbo.[GetSubDomainUserEmailsList] @SubDomainID", new { subDomainID = subDomainID });
+					.Append(";exec dbo.[GetSubDomainUserEmailsList] @SubDomainID", new { SubDomainID = subDomainID });
 			}
 			
 			public static NPoco.Sql MoveToArchiveDBRenameArchiveDB(string oldName, string newName, string proceduresNamesList)
 			{
 				return NPoco.Sql.Builder
-					.Append(";exec dbo.[MoveToArchiveDBRenameArchiveDB] @OldName, @NewName, @ProceduresNamesList", new { oldName = oldName, newName = newName, proceduresNamesList = proceduresNamesList });
+					.Append(";exec dbo.[MoveToArchiveDBRenameArchiveDB] @OldName, @NewName, @ProceduresNamesList", new { OldName = oldName, NewName = newName, ProceduresNamesList = proceduresNamesList });
 			}
 			
 			public static NPoco.Sql SearchSetRights(long? searchID, string regularUsers, string adminUsers)

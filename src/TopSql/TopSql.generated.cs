@@ -23,9 +23,9 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql{
             /// </summary>
             public static NPoco.Sql VariableSet(string name, object value)
             {
-                // The placeholders @Name and @Value differ in case from the property names name
-                // and value. Renaming a property in any way other than case breaks the binding.
-                var __sql__ = NPoco.Sql.Builder.Append(";exec dbo.[VariableSet] @Name, @Value", new {name = name, value = value});
+                // The properties Name and Value are named exactly as the placeholders @Name and
+                // @Value, because NPoco binds a placeholder only to a member of the same name.
+                var __sql__ = NPoco.Sql.Builder.Append(";exec dbo.[VariableSet] @Name, @Value", new {Name = name, Value = value});
                 return __sql__;
             }
             
@@ -35,7 +35,7 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql{
             /// </summary>
             public static NPoco.Sql TransferReport(long? reportID, long? targetUser, long? sourceUser)
             {
-                var __sql__ = NPoco.Sql.Builder.Append(";exec dbo.[TransferReport] @ReportID, @TargetUser, @SourceUser", new {reportID = reportID, targetUser = targetUser, sourceUser = sourceUser});
+                var __sql__ = NPoco.Sql.Builder.Append(";exec dbo.[TransferReport] @ReportID, @TargetUser, @SourceUser", new {ReportID = reportID, TargetUser = targetUser, SourceUser = sourceUser});
                 return __sql__;
             }
             
@@ -50,7 +50,7 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql{
             
             public static NPoco.Sql ParentUpdateStatus(long? parentID, bool? restoreFromArchive)
             {
-                var __sql__ = NPoco.Sql.Builder.Append(";exec dbo.[ParentUpdateStatus] @ParentID, @RestoreFromArchive", new {parentID = parentID, restoreFromArchive = restoreFromArchive});
+                var __sql__ = NPoco.Sql.Builder.Append(";exec dbo.[ParentUpdateStatus] @ParentID, @RestoreFromArchive", new {ParentID = parentID, RestoreFromArchive = restoreFromArchive});
                 return __sql__;
             }
             
@@ -65,7 +65,7 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql{
             /// </summary>
             public static NPoco.Sql GetIdleUsers(int? idleTime)
             {
-                var __sql__ = NPoco.Sql.Builder.Append(";exec dbo.[GetIdleUsers] @IdleTime", new {idleTime = idleTime});
+                var __sql__ = NPoco.Sql.Builder.Append(";exec dbo.[GetIdleUsers] @IdleTime", new {IdleTime = idleTime});
                 return __sql__;
             }
             
@@ -75,7 +75,7 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql{
             /// </summary>
             public static NPoco.Sql TransferSearch(long? searchID, long? targetUser, long? sourceUser)
             {
-                var __sql__ = NPoco.Sql.Builder.Append(";exec dbo.[TransferSearch] @SearchID, @TargetUser, @SourceUser", new {searchID = searchID, targetUser = targetUser, sourceUser = sourceUser});
+                var __sql__ = NPoco.Sql.Builder.Append(";exec dbo.[TransferSearch] @SearchID, @TargetUser, @SourceUser", new {SearchID = searchID, TargetUser = targetUser, SourceUser = sourceUser});
                 return __sql__;
             }
             
@@ -87,7 +87,7 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql{
             
             public static NPoco.Sql WEBGetTemplates(long? principalID, long? groupFieldID, long? templateID, long? groupID)
             {
-                var __sql__ = NPoco.Sql.Builder.Append(";exec dbo.[WEBGetTemplates] @PrincipalID, @GroupFieldID, @TemplateID, @GroupID", new {principalID = principalID, groupFieldID = groupFieldID, templateID = templateID, groupID = groupID});
+                var __sql__ = NPoco.Sql.Builder.Append(";exec dbo.[WEBGetTemplates] @PrincipalID, @GroupFieldID, @TemplateID, @GroupID", new {PrincipalID = principalID, GroupFieldID = groupFieldID, TemplateID = templateID, GroupID = groupID});
                 return __sql__;
             }
             
@@ -97,7 +97,7 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql{
             /// </summary>
             public static NPoco.Sql DASHAddToPollingQueue(long? docID, int? entityType, int? eventType, string docPrincipalsIDs)
             {
-                var __sql__ = NPoco.Sql.Builder.Append(";exec dbo.[DASHAddToPollingQueue] @DocID, @EntityType, @EventType, @DocPrincipalsIDs", new {docID = docID, entityType = entityType, eventType = eventType, docPrincipalsIDs = docPrincipalsIDs});
+                var __sql__ = NPoco.Sql.Builder.Append(";exec dbo.[DASHAddToPollingQueue] @DocID, @EntityType, @EventType, @DocPrincipalsIDs", new {DocID = docID, EntityType = entityType, EventType = eventType, DocPrincipalsIDs = docPrincipalsIDs});
                 return __sql__;
             }
             
@@ -106,7 +106,7 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql{
             /// </summary>
             public static NPoco.Sql TransferTemplate(long? templateID, long? targetUser, long? sourceUser)
             {
-                var __sql__ = NPoco.Sql.Builder.Append(";exec dbo.[TransferTemplate] @TemplateID, @TargetUser, @SourceUser", new {templateID = templateID, targetUser = targetUser, sourceUser = sourceUser});
+                var __sql__ = NPoco.Sql.Builder.Append(";exec dbo.[TransferTemplate] @TemplateID, @TargetUser, @SourceUser", new {TemplateID = templateID, TargetUser = targetUser, SourceUser = sourceUser});
                 return __sql__;
             }
             
@@ -122,7 +122,7 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql{
             
             public static NPoco.Sql UpdateDetailsTimestamp(long? docID)
             {
-                var __sql__ = NPoco.Sql.Builder.Append(";exec dbo.[UpdateDetailsTimestamp] @DocID", new {docID = docID});
+                var __sql__ = NPoco.Sql.Builder.Append(";exec dbo.[UpdateDetailsTimestamp] @DocID", new {DocID = docID});
                 return __sql__;
             }
             
@@ -132,7 +132,7 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql{
             /// </summary>
             public static NPoco.Sql MoveToArchiveDB(string docIDs)
             {
-                var __sql__ = NPoco.Sql.Builder.Append(";exec dbo.[MoveToArchiveDB] @DocIDs", new {docIDs = docIDs});
+                var __sql__ = NPoco.Sql.Builder.Append(";exec dbo.[MoveToArchiveDB] @DocIDs", new {DocIDs = docIDs});
                 return __sql__;
             }
             
@@ -142,7 +142,7 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql{
             /// </summary>
             public static NPoco.Sql TransferUser(long? targetUser, string targetUserJob, long? sourceUser, string sourceUserJob, long? currentUser, string currentUserJob)
             {
-                var __sql__ = NPoco.Sql.Builder.Append(";exec dbo.[TransferUser] @TargetUser, @TargetUserJob, @SourceUser, @SourceUserJob, @CurrentUser, @CurrentUserJob", new {targetUser = targetUser, targetUserJob = targetUserJob, sourceUser = sourceUser, sourceUserJob = sourceUserJob, currentUser = currentUser, currentUserJob = currentUserJob});
+                var __sql__ = NPoco.Sql.Builder.Append(";exec dbo.[TransferUser] @TargetUser, @TargetUserJob, @SourceUser, @SourceUserJob, @CurrentUser, @CurrentUserJob", new {TargetUser = targetUser, TargetUserJob = targetUserJob, SourceUser = sourceUser, SourceUserJob = sourceUserJob, CurrentUser = currentUser, CurrentUserJob = currentUserJob});
                 return __sql__;
             }
             
@@ -178,7 +178,7 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql{
             /// </summary>
             public static NPoco.Sql UpdateAttachment(long? attachID, string name, string notes, byte[] data, byte[] hash, string displayText, int? attachType)
             {
-                var __sql__ = NPoco.Sql.Builder.Append(";exec dbo.[UpdateAttachment] @attachID, @name, @notes, @data, @hash, @displayText, @AttachType", new {attachID = attachID, name = name, notes = notes, data = data, hash = hash, displayText = displayText, attachType = attachType});
+                var __sql__ = NPoco.Sql.Builder.Append(";exec dbo.[UpdateAttachment] @attachID, @name, @notes, @data, @hash, @displayText, @AttachType", new {attachID = attachID, name = name, notes = notes, data = data, hash = hash, displayText = displayText, AttachType = attachType});
                 return __sql__;
             }
             
@@ -188,7 +188,7 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql{
             /// </summary>
             public static NPoco.Sql SetSessionToken(string sessionID, string token, System.DateTime? tokenExpirationTime, long? principalID)
             {
-                var __sql__ = NPoco.Sql.Builder.Append(";exec dbo.[SetSessionToken] @SessionID, @Token, @TokenExpirationTime, @PrincipalID", new {sessionID = sessionID, token = token, tokenExpirationTime = tokenExpirationTime, principalID = principalID});
+                var __sql__ = NPoco.Sql.Builder.Append(";exec dbo.[SetSessionToken] @SessionID, @Token, @TokenExpirationTime, @PrincipalID", new {SessionID = sessionID, Token = token, TokenExpirationTime = tokenExpirationTime, PrincipalID = principalID});
                 return __sql__;
             }
             
@@ -203,7 +203,7 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql{
             
             public static NPoco.Sql AddNewTemplateFieldsToItems(long? templateID)
             {
-                var __sql__ = NPoco.Sql.Builder.Append(";exec dbo.[AddNewTemplateFieldsToItems] @TemplateID", new {templateID = templateID});
+                var __sql__ = NPoco.Sql.Builder.Append(";exec dbo.[AddNewTemplateFieldsToItems] @TemplateID", new {TemplateID = templateID});
                 return __sql__;
             }
             
@@ -213,25 +213,25 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql{
             /// </summary>
             public static NPoco.Sql MoveToMainDB(string docIDs)
             {
-                var __sql__ = NPoco.Sql.Builder.Append(";exec dbo.[MoveToMainDB] @DocIDs", new {docIDs = docIDs});
+                var __sql__ = NPoco.Sql.Builder.Append(";exec dbo.[MoveToMainDB] @DocIDs", new {DocIDs = docIDs});
                 return __sql__;
             }
             
             public static NPoco.Sql UpdateTemplatePractice(long? templateID, long? practiceID, int? practiceType, string practiceName, string hTML)
             {
-                var __sql__ = NPoco.Sql.Builder.Append(";exec dbo.[UpdateTemplatePractice] @TemplateID, @PracticeID, @PracticeType, @PracticeName, @HTML", new {templateID = templateID, practiceID = practiceID, practiceType = practiceType, practiceName = practiceName, hTML = hTML});
+                var __sql__ = NPoco.Sql.Builder.Append(";exec dbo.[UpdateTemplatePractice] @TemplateID, @PracticeID, @PracticeType, @PracticeName, @HTML", new {TemplateID = templateID, PracticeID = practiceID, PracticeType = practiceType, PracticeName = practiceName, HTML = hTML});
                 return __sql__;
             }
             
             public static NPoco.Sql GetUserNotificationOptions(long? principalID)
             {
-                var __sql__ = NPoco.Sql.Builder.Append(";exec dbo.[GetUserNotificationOptions] @PrincipalID", new {principalID = principalID});
+                var __sql__ = NPoco.Sql.Builder.Append(";exec dbo.[GetUserNotificationOptions] @PrincipalID", new {PrincipalID = principalID});
                 return __sql__;
             }
             
             public static NPoco.Sql SetPrincipalMonitorStatus(long? principalID, int? status)
             {
-                var __sql__ = NPoco.Sql.Builder.Append(";exec dbo.[SetPrincipalMonitorStatus] @PrincipalID, @Status", new {principalID = principalID, status = status});
+                var __sql__ = NPoco.Sql.Builder.Append(";exec dbo.[SetPrincipalMonitorStatus] @PrincipalID, @Status", new {PrincipalID = principalID, Status = status});
                 return __sql__;
             }
             
@@ -240,7 +240,7 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql{
             /// </summary>
             public static NPoco.Sql DASHGetMyWeek(long? principalID, long? numberOfDates)
             {
-                var __sql__ = NPoco.Sql.Builder.Append(";exec dbo.[DASHGetMyWeek] @PrincipalID, @NumberOfDates", new {principalID = principalID, numberOfDates = numberOfDates});
+                var __sql__ = NPoco.Sql.Builder.Append(";exec dbo.[DASHGetMyWeek] @PrincipalID, @NumberOfDates", new {PrincipalID = principalID, NumberOfDates = numberOfDates});
                 return __sql__;
             }
             
@@ -250,19 +250,19 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql{
             /// </summary>
             public static NPoco.Sql UpdateTemplatePracticeActionParam(long? templateID, string actionGUID, int? paramType, string paramValue)
             {
-                var __sql__ = NPoco.Sql.Builder.Append(";exec dbo.[UpdateTemplatePracticeActionParam] @TemplateID, @ActionGUID, @ParamType, @ParamValue", new {templateID = templateID, actionGUID = actionGUID, paramType = paramType, paramValue = paramValue});
+                var __sql__ = NPoco.Sql.Builder.Append(";exec dbo.[UpdateTemplatePracticeActionParam] @TemplateID, @ActionGUID, @ParamType, @ParamValue", new {TemplateID = templateID, ActionGUID = actionGUID, ParamType = paramType, ParamValue = paramValue});
                 return __sql__;
             }
             
             public static NPoco.Sql GetUserActivityReportData(long? principalID, System.DateTime? startDate, System.DateTime? endDate)
             {
-                var __sql__ = NPoco.Sql.Builder.Append(";exec dbo.[GetUserActivityReportData] @PrincipalID, @StartDate, @EndDate", new {principalID = principalID, startDate = startDate, endDate = endDate});
+                var __sql__ = NPoco.Sql.Builder.Append(";exec dbo.[GetUserActivityReportData] @PrincipalID, @StartDate, @EndDate", new {PrincipalID = principalID, StartDate = startDate, EndDate = endDate});
                 return __sql__;
             }
             
             public static NPoco.Sql GetDefaultLookupFields(long? fieldID)
             {
-                var __sql__ = NPoco.Sql.Builder.Append(";exec dbo.[GetDefaultLookupFields] @FieldID", new {fieldID = fieldID});
+                var __sql__ = NPoco.Sql.Builder.Append(";exec dbo.[GetDefaultLookupFields] @FieldID", new {FieldID = fieldID});
                 return __sql__;
             }
             
@@ -279,7 +279,7 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql{
                 uniqueID.Size = 255;
                 // Here the output parameter is the first positional argument, unlike the other
                 // calls, so its place in this list must match the procedure's parameter order.
-                var __sql__ = NPoco.Sql.Builder.Append(";exec dbo.[UserAuthenticationAssignUser] @UniqueID out, @LoginName, @UserName, @UserType, @Email", new {uniqueID = uniqueID, loginName = loginName, userName = userName, userType = userType, email = email});
+                var __sql__ = NPoco.Sql.Builder.Append(";exec dbo.[UserAuthenticationAssignUser] @UniqueID out, @LoginName, @UserName, @UserType, @Email", new {UniqueID = uniqueID, LoginName = loginName, UserName = userName, UserType = userType, Email = email});
                 return __sql__;
             }
             
@@ -307,19 +307,19 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql{
                 // A numerator longer than 100 characters is truncated on return. Raise this Size
                 // together with the procedure's declared length.
                 numeratorValue.Size = 100;
-                var __sql__ = NPoco.Sql.Builder.Append(";exec dbo.[GetNumeratorValue] @FieldID, @DocID, @NumeratorValue out", new {fieldID = fieldID, docID = docID, numeratorValue = numeratorValue});
+                var __sql__ = NPoco.Sql.Builder.Append(";exec dbo.[GetNumeratorValue] @FieldID, @DocID, @NumeratorValue out", new {FieldID = fieldID, DocID = docID, NumeratorValue = numeratorValue});
                 return __sql__;
             }
             
             public static NPoco.Sql UserAuthenticationByEmail(string email)
             {
-                var __sql__ = NPoco.Sql.Builder.Append(";exec dbo.[UserAuthenticationByEmail] @Email", new {email = email});
+                var __sql__ = NPoco.Sql.Builder.Append(";exec dbo.[UserAuthenticationByEmail] @Email", new {Email = email});
                 return __sql__;
             }
             
             public static NPoco.Sql DecisionFreeze(long? decisionID, long? accountID)
             {
-                var __sql__ = NPoco.Sql.Builder.Append(";exec dbo.[DecisionFreeze] @DecisionID, @AccountID", new {decisionID = decisionID, accountID = accountID});
+                var __sql__ = NPoco.Sql.Builder.Append(";exec dbo.[DecisionFreeze] @DecisionID, @AccountID", new {DecisionID = decisionID, AccountID = accountID});
                 return __sql__;
             }
             
@@ -330,13 +330,13 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql{
             /// </summary>
             public static NPoco.Sql CustomFieldUpdate(long? docID, long? fieldID, long? principalID, string stringValue, long? intValue, double? floatValue, System.DateTime? dateValue, string extraValue, int? updateMask, bool? isManualCalc, string propertiesJSON)
             {
-                var __sql__ = NPoco.Sql.Builder.Append(";exec dbo.[CustomFieldUpdate] @DocID, @FieldID, @PrincipalID, @StringValue, @IntValue, @FloatValue, @DateValue, @ExtraValue, @UpdateMask, @IsManualCalc, @PropertiesJSON", new {docID = docID, fieldID = fieldID, principalID = principalID, stringValue = stringValue, intValue = intValue, floatValue = floatValue, dateValue = dateValue, extraValue = extraValue, updateMask = updateMask, isManualCalc = isManualCalc, propertiesJSON = propertiesJSON});
+                var __sql__ = NPoco.Sql.Builder.Append(";exec dbo.[CustomFieldUpdate] @DocID, @FieldID, @PrincipalID, @StringValue, @IntValue, @FloatValue, @DateValue, @ExtraValue, @UpdateMask, @IsManualCalc, @PropertiesJSON", new {DocID = docID, FieldID = fieldID, PrincipalID = principalID, StringValue = stringValue, IntValue = intValue, FloatValue = floatValue, DateValue = dateValue, ExtraValue = extraValue, UpdateMask = updateMask, IsManualCalc = isManualCalc, PropertiesJSON = propertiesJSON});
                 return __sql__;
             }
             
             public static NPoco.Sql UpdateNumeratorParentDocIDValue(long? docID, long? parentDocID)
             {
-                var __sql__ = NPoco.Sql.Builder.Append(";exec dbo.[UpdateNumeratorParentDocIDValue] @DocID, @ParentDocID", new {docID = docID, parentDocID = parentDocID});
+                var __sql__ = NPoco.Sql.Builder.Append(";exec dbo.[UpdateNumeratorParentDocIDValue] @DocID, @ParentDocID", new {DocID = docID, ParentDocID = parentDocID});
                 return __sql__;
             }
             
@@ -346,7 +346,7 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql{
             /// </summary>
             public static NPoco.Sql UsageSystemOverall(System.DateTime? fromdate, System.DateTime? tilldate, string department, long? subDomainID)
             {
-                var __sql__ = NPoco.Sql.Builder.Append(";exec dbo.[UsageSystemOverall] @fromdate, @tilldate, @department, @SubDomainID", new {fromdate = fromdate, tilldate = tilldate, department = department, subDomainID = subDomainID});
+                var __sql__ = NPoco.Sql.Builder.Append(";exec dbo.[UsageSystemOverall] @fromdate, @tilldate, @department, @SubDomainID", new {fromdate = fromdate, tilldate = tilldate, department = department, SubDomainID = subDomainID});
                 return __sql__;
             }
             
@@ -378,7 +378,7 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql{
             /// </summary>
             public static NPoco.Sql DecisionUnfreeze(long? decisionID, long? accountID, int? status, string userIDs, string originalStatuses)
             {
-                var __sql__ = NPoco.Sql.Builder.Append(";exec dbo.[DecisionUnfreeze] @DecisionID, @AccountID, @Status, @UserIDs, @OriginalStatuses", new {decisionID = decisionID, accountID = accountID, status = status, userIDs = userIDs, originalStatuses = originalStatuses});
+                var __sql__ = NPoco.Sql.Builder.Append(";exec dbo.[DecisionUnfreeze] @DecisionID, @AccountID, @Status, @UserIDs, @OriginalStatuses", new {DecisionID = decisionID, AccountID = accountID, Status = status, UserIDs = userIDs, OriginalStatuses = originalStatuses});
                 return __sql__;
             }
             
@@ -435,7 +435,7 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql{
             /// </summary>
             public static NPoco.Sql UserUpdate(long? principalID, int? userType, string jobTitle, string department, bool? isPrivate, int? clientType, int? updateMask)
             {
-                var __sql__ = NPoco.Sql.Builder.Append(";exec dbo.[UserUpdate] @PrincipalID, @UserType, @JobTitle, @Department, @IsPrivate, @ClientType, @UpdateMask", new {principalID = principalID, userType = userType, jobTitle = jobTitle, department = department, isPrivate = isPrivate, clientType = clientType, updateMask = updateMask});
+                var __sql__ = NPoco.Sql.Builder.Append(";exec dbo.[UserUpdate] @PrincipalID, @UserType, @JobTitle, @Department, @IsPrivate, @ClientType, @UpdateMask", new {PrincipalID = principalID, UserType = userType, JobTitle = jobTitle, Department = department, IsPrivate = isPrivate, ClientType = clientType, UpdateMask = updateMask});
                 return __sql__;
             }
             
@@ -444,13 +444,13 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql{
             /// </summary>
             public static NPoco.Sql DeleteTemplatePracticeAction(long? templateID, long? practiceID, string actionGUID)
             {
-                var __sql__ = NPoco.Sql.Builder.Append(";exec dbo.[DeleteTemplatePracticeAction] @TemplateID, @PracticeID, @ActionGUID", new {templateID = templateID, practiceID = practiceID, actionGUID = actionGUID});
+                var __sql__ = NPoco.Sql.Builder.Append(";exec dbo.[DeleteTemplatePracticeAction] @TemplateID, @PracticeID, @ActionGUID", new {TemplateID = templateID, PracticeID = practiceID, ActionGUID = actionGUID});
                 return __sql__;
             }
             
             public static NPoco.Sql UpdateNumeratorParentDocIDBookmark(long? docID, long? parentDocID, long? fieldID)
             {
-                var __sql__ = NPoco.Sql.Builder.Append(";exec dbo.[UpdateNumeratorParentDocIDBookmark] @DocID, @ParentDocID, @FieldID", new {docID = docID, parentDocID = parentDocID, fieldID = fieldID});
+                var __sql__ = NPoco.Sql.Builder.Append(";exec dbo.[UpdateNumeratorParentDocIDBookmark] @DocID, @ParentDocID, @FieldID", new {DocID = docID, ParentDocID = parentDocID, FieldID = fieldID});
                 return __sql__;
             }
             
@@ -460,7 +460,7 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql{
             /// </summary>
             public static NPoco.Sql GetDocsByKeyField(long? accountID, long? docID, long? typeID, long? fieldID, string value, System.DateTime? startDate, System.DateTime? endDate, string dateField, bool? isWeb, long? groupID)
             {
-                var __sql__ = NPoco.Sql.Builder.Append(";exec dbo.[GetDocsByKeyField] @AccountID, @DocID, @TypeID, @FieldID, @Value, @StartDate, @EndDate, @DateField, @IsWeb, @GroupID", new {accountID = accountID, docID = docID, typeID = typeID, fieldID = fieldID, value = value, startDate = startDate, endDate = endDate, dateField = dateField, isWeb = isWeb, groupID = groupID});
+                var __sql__ = NPoco.Sql.Builder.Append(";exec dbo.[GetDocsByKeyField] @AccountID, @DocID, @TypeID, @FieldID, @Value, @StartDate, @EndDate, @DateField, @IsWeb, @GroupID", new {AccountID = accountID, DocID = docID, TypeID = typeID, FieldID = fieldID, Value = value, StartDate = startDate, EndDate = endDate, DateField = dateField, IsWeb = isWeb, GroupID = groupID});
                 return __sql__;
             }
             
@@ -486,7 +486,7 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql{
             /// </summary>
             public static NPoco.Sql DeleteTemplatePracticeActionParam(long? templateID, string actionGUID, int? paramType)
             {
-                var __sql__ = NPoco.Sql.Builder.Append(";exec dbo.[DeleteTemplatePracticeActionParam] @TemplateID, @ActionGUID, @ParamType", new {templateID = templateID, actionGUID = actionGUID, paramType = paramType});
+                var __sql__ = NPoco.Sql.Builder.Append(";exec dbo.[DeleteTemplatePracticeActionParam] @TemplateID, @ActionGUID, @ParamType", new {TemplateID = templateID, ActionGUID = actionGUID, ParamType = paramType});
                 return __sql__;
             }
         }
