@@ -57,6 +57,8 @@ namespace SelraNia.Shared.Web.Common.Entities
             { "PABDocSettings", "PABDocs" }, { "PABFolders", "PABDocPrincipals" },
         };
 
+        private static readonly Regex SubQueryRegex = new Regex(@"\(SELECT[\s\S]*");
+
         private static readonly Regex AliasRegex = new Regex(@"(?<![\w.@])(P?CF\d+|[A-Z]+)\.");
 
         public Condition()
@@ -79,12 +81,13 @@ namespace SelraNia.Shared.Web.Common.Entities
 
         /// <summary>
         /// The joins whose aliases the fragment reads, each after the joins it depends on; the
-        /// P joins of a parent condition come after ABDocChildren, which gives DC.ParentID.
+        /// P joins of a parent condition come after ABDocChildren, which gives DC.ParentID. A
+        /// fragment's trailing sub-query declares its own aliases, so it is not read.
         /// </summary>
         public override List<string> GetJoinTableNamesList()
         {
             var res = new List<string>();
-            string sql = ConditionSqlHelper.GetSqlStringFromCondition(this);
+            string sql = SubQueryRegex.Replace(ConditionSqlHelper.GetSqlStringFromCondition(this), "");
             if (ParentItem)
                 AddJoin(res, "ABDocChildren");
             foreach (Match match in AliasRegex.Matches(sql))
