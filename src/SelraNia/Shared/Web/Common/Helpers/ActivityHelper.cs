@@ -152,7 +152,7 @@ namespace SelraNia.Shared.Web.Common.Helpers
         public static void RenderSystemForward(Activity activity, TemplatesFields templatesFields, ItemBase item, PrincipalItem principal)
         {
             string templateName = GetTemplateOrTaskName(templatesFields, item.Template.ID);
-            activity.SysText = WebCaptions.SystemForward + " " + templateName + WebCaptions.SYS_TO + activity.Params;
+            activity.SysText = WebCaptions.SystemForward + " " + templateName + " " + WebCaptions.SYS_TO + " " + activity.Params;
         }
 
         public static void RenderSystemStatusDone(Activity activity, TemplatesFields templatesFields, ItemBase item, PrincipalItem principal)
