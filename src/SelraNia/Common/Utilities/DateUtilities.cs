@@ -1,20 +1,18 @@
 using System;
-using System.Globalization;
 
 namespace SelraNia.Common.Utilities
 {
     /// <summary>
     /// Bounds of the current week, month, quarter and year. A start is the first day at midnight,
-    /// an end is the last day at 23:59:59, as DateRange ends its periods. The week starts on the
-    /// current culture's first day of the week.
+    /// an end is the last day at 23:59:59, as DateRange ends its periods. The week runs from Sunday
+    /// to Saturday, as the default work week (Sun-Thu) starts on Sunday.
     /// </summary>
     public static class DateUtilities
     {
         public static DateTime? GetStartOfCurrentWeek()
         {
             var today = DateTime.Now.Date;
-            int offset = (7 + (int)today.DayOfWeek - (int)CultureInfo.CurrentCulture.DateTimeFormat.FirstDayOfWeek) % 7;
-            return today.AddDays(-offset);
+            return today.AddDays(-(int)today.DayOfWeek);
         }
 
         public static DateTime? GetEndOfCurrentWeek()
