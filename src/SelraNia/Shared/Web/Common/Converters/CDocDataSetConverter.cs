@@ -43,9 +43,9 @@ namespace SelraNia.Shared.Web.Common.Converters
             List<IDNameItem> toList = GetUsers(cDoc, DocRightsEnum.Modify);
             List<IDNameItem> ccList = GetUsers(cDoc, DocRightsEnum.Observe);
             var rights = new List<IDNameItemWithAccessRight>();
-            rights.AddRange(fromList.Select(x => new IDNameItemWithAccessRight( x.ID, x.Name, DocRightsEnum.Read)));
-            rights.AddRange(toList.Select(x => new IDNameItemWithAccessRight(x.ID, x.Name,DocRightsEnum.Modify)));
-            rights.AddRange(ccList.Select(x => new IDNameItemWithAccessRight(x.ID, x.Name,DocRightsEnum.Observe)));
+            rights.AddRange(fromList.Select(x => new IDNameItemWithAccessRight( x.ID, x.Name, (int)DocRightsEnum.Read)));
+            rights.AddRange(toList.Select(x => new IDNameItemWithAccessRight(x.ID, x.Name,(int)DocRightsEnum.Modify)));
+            rights.AddRange(ccList.Select(x => new IDNameItemWithAccessRight(x.ID, x.Name,(int)DocRightsEnum.Observe)));
             var toIDNameItems = new List<IDNameItemWithStatus>();
             // GetUsers builds IDNameItemWithStatus for Modify rights, so this cast keeps each
             // recipient's status instead of yielding null.
