@@ -31,21 +31,9 @@ namespace fastJSON
 
     public static class JSON
     {
-        public static JSONParameters Parameters = new JSONParameters();
-
-        public static string ToJSON(object obj)
-        {
-            return ToJSON(obj, Parameters);
-        }
-
         public static string ToJSON(object obj, JSONParameters param)
         {
             return JsonConvert.SerializeObject(obj, CreateSettings(param, true));
-        }
-
-        public static T ToObject<T>(string json)
-        {
-            return ToObject<T>(json, Parameters);
         }
 
         public static T ToObject<T>(string json, JSONParameters param)
