@@ -30,10 +30,7 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql
 
         private static ConnectionStringSettings GetConnectionString(string connectionStringName)
         {
-            var settings = ConfigurationManager.ConnectionStrings[connectionStringName];
-            if (settings == null)
-                throw new ConfigurationErrorsException("Connection string '" + connectionStringName + "' is not in the config file.");
-            return settings;
+            return ConfigurationManager.ConnectionStrings[connectionStringName];
         }
 
         private static DbProviderFactory GetFactory(string connectionStringName)
