@@ -122,7 +122,7 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql
             /// </summary>
             public static T SingleOrDefault(string primaryKey)
             {
-                return repo.SingleOrDefault<T>(primaryKey);
+                return repo.SingleOrDefaultById<T>(primaryKey);
             }
             public static T SingleOrDefault(string sql, params object[] args)
             {
@@ -142,7 +142,7 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql
             }
             public static T Single(string primaryKey)
             {
-                return repo.Single<T>(primaryKey);
+                return repo.SingleById<T>(primaryKey);
             }
             public static T Single(string sql, params object[] args)
             {

@@ -64,6 +64,17 @@ namespace SelraNia.Shared.Web.Common.Tests
             Assert.Null(reread.Extra);
         }
 
+        [Fact]
+        public void RecordsAreLookedUpByTheirPrimaryKeyGivenAsAString()
+        {
+            var list = new ABList { Name = "Colours" };
+            list.Insert();
+
+            Assert.Equal("Colours", ABList.Single(list.ListID.ToString()).Name);
+            Assert.Equal("Colours", ABList.SingleOrDefault(list.ListID.ToString()).Name);
+            Assert.Null(ABList.SingleOrDefault((list.ListID + 1).ToString()));
+        }
+
         private class FixedFactory : SelraNiaDB.IFactory
         {
             public SelraNiaDB Instance = new SelraNiaDB();
