@@ -59,7 +59,11 @@ namespace SelraNia.Shared.Web.Common.Entities
 
         private static readonly Regex SubQueryRegex = new Regex(@"\(SELECT[\s\S]*");
 
-        private static readonly Regex AliasRegex = new Regex(@"(?<![\w.@])(P?CF\d+|[A-Z]+)\.");
+        /// <summary>
+        /// Also matches each quoted literal, with no alias, so a text like "A." inside one is
+        /// not read as an alias.
+        /// </summary>
+        private static readonly Regex AliasRegex = new Regex(@"'[^']*'|(?<![\w.@])(P?CF\d+|[A-Z]+)\.");
 
         public Condition()
         {

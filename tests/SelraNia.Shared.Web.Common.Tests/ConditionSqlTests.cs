@@ -43,6 +43,21 @@ namespace SelraNia.Shared.Web.Common.Tests
             var status = new Condition { Field = "Status", Operator = "IN", Values = { "4" }, ParentItem = true };
             Assert.StartsWith("DC.ParentID IN (SELECT", ConditionSqlHelper.GetSqlStringFromCondition(status));
             Assert.Equal(new[] { "ABDocChildren" }, status.GetJoinTableNamesList());
+
+            var activity = new Condition { Field = "Activities", Operator = "Contains", Values = { "approved" }, ParentItem = true };
+            Assert.Equal("CHARINDEX(N'approved', PA.Description) <> 0", ConditionSqlHelper.GetSqlStringFromCondition(activity));
+            Assert.Equal(new[] { "ABDocChildren", "PABActivities" }, activity.GetJoinTableNamesList());
+            activity.Operator = "IsEmpty";
+            Assert.Equal("PA.ParamsXML IS NULL OR PA.ParamsXML = ''", ConditionSqlHelper.GetSqlStringFromCondition(activity));
+            activity.ParentItem = false;
+            Assert.Equal("A.ParamsXML IS NULL OR A.ParamsXML = ''", ConditionSqlHelper.GetSqlStringFromCondition(activity));
+        }
+
+        [Fact]
+        public void AnAliasLikeTextInsideAQuotedValueAddsNoJoin()
+        {
+            var subject = new Condition { Field = "Subject", Operator = "Contains", Values = { "Plan A. v2" } };
+            Assert.Equal(new[] { "ABDocs" }, subject.GetJoinTableNamesList());
         }
 
         [Fact]

@@ -544,25 +544,25 @@ WHERE  D.Status ";
 
         private static string GetActivitiesSql(Condition condition)
         {
-            // The m_P prefix turns alias A into PA for parent items. This matches the ABActivities
-            // and PABActivities joins.
-            string res = m_P;
+            // The m_P prefix turns each alias A into PA for parent items. This matches the
+            // ABActivities and PABActivities joins.
+            string res = "";
 
             switch (condition.Operator)
             {
                 case "=":
                     // Single quotes are removed from the value before it is placed inside N'...'.
                     // A value of O'Brien is therefore compared as OBrien.
-                    res += "A.Description = N'" + fixSqlString(condition.Values[0]) + "'";
+                    res += m_P + "A.Description = N'" + fixSqlString(condition.Values[0]) + "'";
                     break;
                 case "Contains":
-                    res += "CHARINDEX(N'" + fixSqlString(condition.Values[0]) + "', A.Description) <> 0";
+                    res += "CHARINDEX(N'" + fixSqlString(condition.Values[0]) + "', " + m_P + "A.Description) <> 0";
                     break;
                 case "IsEmpty":
-                    res += "A.ParamsXML IS NULL OR A.ParamsXML = ''";
+                    res += m_P + "A.ParamsXML IS NULL OR " + m_P + "A.ParamsXML = ''";
                     break;
                 case "IsNotEmpty":
-                    res += "A.ParamsXML IS NOT NULL AND A.ParamsXML <> ''";
+                    res += m_P + "A.ParamsXML IS NOT NULL AND " + m_P + "A.ParamsXML <> ''";
                     break;
             }
 
