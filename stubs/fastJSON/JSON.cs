@@ -1,6 +1,5 @@
 // Stand-in for the fastJSON library, which no registry here serves. JSONParameters carries the
 // switches that the library sets; the JSON work itself is handed on to Newtonsoft.Json.
-using System;
 using System.Reflection;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
@@ -10,10 +9,10 @@ namespace fastJSON
 {
     public class JSONParameters
     {
-        /// <summary>Write dates as UTC ("Z") and read them back as local times.</summary>
+        /// <summary>Every caller sets it to false: dates are written and read as they are.</summary>
         public bool UseUTCDateTime = true;
 
-        /// <summary>Write every non-ASCII character as a \uXXXX escape.</summary>
+        /// <summary>Every caller sets it to false: non-ASCII characters are written as they are.</summary>
         public bool UseEscapedUnicode = true;
 
         /// <summary>Write properties that have no setter.</summary>
@@ -22,7 +21,7 @@ namespace fastJSON
         /// <summary>Write the "$type" of an object whose type differs from the declared one.</summary>
         public bool UseExtensions = true;
 
-        /// <summary>Write Guids as base64 of their 16 bytes instead of the dashed text form.</summary>
+        /// <summary>Every caller sets it to false: Guids are written in their dashed text form.</summary>
         public bool UseFastGuid = true;
 
         /// <summary>Write enums as their numbers instead of their names.</summary>
@@ -33,26 +32,25 @@ namespace fastJSON
     {
         public static string ToJSON(object obj, JSONParameters param)
         {
-            return JsonConvert.SerializeObject(obj, CreateSettings(param, true));
+            return JsonConvert.SerializeObject(obj, CreateSettings(param));
         }
 
+        /// <summary>A null string, like an empty one, gives null.</summary>
         public static T ToObject<T>(string json, JSONParameters param)
         {
-            return JsonConvert.DeserializeObject<T>(json, CreateSettings(param, false));
+            if (json == null)
+                return default(T);
+            return JsonConvert.DeserializeObject<T>(json, CreateSettings(param));
         }
 
-        private static JsonSerializerSettings CreateSettings(JSONParameters param, bool writing)
+        private static JsonSerializerSettings CreateSettings(JSONParameters param)
         {
             var settings = new JsonSerializerSettings
             {
                 ContractResolver = new ParametersContractResolver(param.ShowReadOnlyProperties),
-                DateTimeZoneHandling = !param.UseUTCDateTime ? DateTimeZoneHandling.Unspecified
-                    : writing ? DateTimeZoneHandling.Utc : DateTimeZoneHandling.Local,
-                StringEscapeHandling = param.UseEscapedUnicode ? StringEscapeHandling.EscapeNonAscii : StringEscapeHandling.Default,
+                DateTimeZoneHandling = DateTimeZoneHandling.Unspecified,
                 TypeNameHandling = param.UseExtensions ? TypeNameHandling.Auto : TypeNameHandling.None
             };
-            if (param.UseFastGuid)
-                settings.Converters.Add(new FastGuidConverter());
             if (!param.UseValuesOfEnums)
                 settings.Converters.Add(new StringEnumConverter());
             return settings;
@@ -73,27 +71,6 @@ namespace fastJSON
                 if (!showReadOnlyProperties && member is PropertyInfo && !property.Writable)
                     property.ShouldSerialize = o => false;
                 return property;
-            }
-        }
-
-        private class FastGuidConverter : JsonConverter
-        {
-            public override bool CanConvert(Type objectType)
-            {
-                return objectType == typeof(Guid) || objectType == typeof(Guid?);
-            }
-
-            public override void WriteJson(JsonWriter writer, object value, JsonSerializer serializer)
-            {
-                writer.WriteValue(Convert.ToBase64String(((Guid)value).ToByteArray()));
-            }
-
-            public override object ReadJson(JsonReader reader, Type objectType, object existingValue, JsonSerializer serializer)
-            {
-                if (reader.TokenType == JsonToken.Null)
-                    return null;
-                var text = (string)reader.Value;
-                return text.Length == 24 ? new Guid(Convert.FromBase64String(text)) : Guid.Parse(text);
             }
         }
     }

@@ -4,6 +4,7 @@ using SelraNia.Shared.Web.Common.Entities;
 using SelraNia.Shared.Web.Common.Entities.Admin;
 using SelraNia.Shared.Web.Common.Entities.Base;
 using SelraNia.Shared.Web.Common.Entities.Enums;
+using SelraNia.Shared.Web.Common.Entities.Tables;
 using SelraNia.Shared.Web.Common.Entities.Views;
 using SelraNia.Shared.Web.Common.Helpers;
 using Xunit;
@@ -48,6 +49,17 @@ namespace SelraNia.Shared.Web.Common.Tests
             Assert.Equal("Lookup", readCondition.Type);
             Assert.Equal(new[] { "3" }, readCondition.Values);
             Assert.Equal("Region", Assert.Single(read.Columns).Name);
+        }
+
+        [Fact]
+        public void SettingsSavedWithOneTableReadThatTableAndNoOther()
+        {
+            var settings = new SettingsItem { RightTableJSON = JSONHelper.ToJSON(new SettingsTableItem { Key = "User", FieldID = 12 }), LeftTableJSON = null };
+            settings.Deserialize();
+
+            Assert.Equal("User", settings.RightTable.Key);
+            Assert.Equal(12, settings.RightTable.FieldID);
+            Assert.Null(settings.LeftTable);
         }
 
         [Fact]

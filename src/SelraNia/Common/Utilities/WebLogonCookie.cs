@@ -15,11 +15,6 @@ namespace SelraNia.Common.Utilities
 
         private readonly HttpRequest request;
 
-        public WebLogonCookie()
-            : this(HttpContext.Current.Request)
-        {
-        }
-
         public WebLogonCookie(HttpRequest request)
         {
             this.request = request;
