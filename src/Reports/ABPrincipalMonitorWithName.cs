@@ -9,6 +9,7 @@ namespace SelraNia.Shared.Web.Common.Entities.Reports
     /// null when no such status was recorded.
     /// </summary>
     [Serializable]
+    [DataContract]
     public class ABPrincipalMonitorWithName
     {
         [DataMember]
