@@ -31,9 +31,9 @@ namespace SelraNia.Shared.Web.Common
         public List<StyleSheetReference> StyleSheetReferences { get; private set; }
 
         /// <summary>
-        /// Built from the Culture string on every read, so each call returns a new instance.
+        /// Built from the current culture's name on every read, so each call returns a new instance.
         /// </summary>
-        public new CultureInfo CultureInfo { get { return new CultureInfo(Culture); } }
+        public new CultureInfo CultureInfo { get { return new CultureInfo(System.Globalization.CultureInfo.CurrentCulture.Name); } }
 
         public virtual bool RightToLeftLayout { get; set; }
 
@@ -210,7 +210,7 @@ namespace SelraNia.Shared.Web.Common
 
             var loadingScripts = CreateInitializationScriptsDictionary(clientInstanceName);
             foreach (var script in loadingScripts)
-                LoadingScripts.Add(script.Key, script.Value);
+                RegisterLoadingScript(script.Key, script.Value);
         }
 
         protected void AddStyleSheetReferrence(string styleSheetName, string styleSheetURI)
