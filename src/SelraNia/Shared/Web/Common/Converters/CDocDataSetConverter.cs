@@ -77,7 +77,7 @@ namespace SelraNia.Shared.Web.Common.Converters
                 ModifiedOn = p.IsModifiedOnNull() ? DateTime.MinValue : p.ModifiedOn
             };
             // The user reminder is tagged with CustomFieldId 2 and zero account and user IDs.
-            // FromItem only reads back a user reminder whose CustomFieldId is 0, so the two do not
+            // FromItem reads back a user reminder whose CustomFieldId is 0 or 2, so the two
             // round-trip.
             if (!p.IsUserReminderNull())
             {
@@ -311,7 +311,7 @@ namespace SelraNia.Shared.Web.Common.Converters
             // DateTime.MinValue stands for "no reminder". Every nullable date below follows the
             // same rule.
             theRow.InitiatorReminder = initiatorReminder == null || !initiatorReminder.ReminderDate.HasValue ? DateTime.MinValue : initiatorReminder.ReminderDate.Value;
-            Reminder userReminder = item.Reminders.FirstOrDefault(x => x.UserID == 0 && x.AccountID == 0 && x.CustomFieldId == 0);
+            Reminder userReminder = item.Reminders.FirstOrDefault(x => x.UserID == 0 && x.AccountID == 0 && (x.CustomFieldId == 0 || x.CustomFieldId == 2));
             theRow.UserReminder = userReminder == null || !userReminder.ReminderDate.HasValue ? DateTime.MinValue : userReminder.ReminderDate.Value;
             theRow.StartDate = item.StartDate.HasValue ? item.StartDate.Value : DateTime.MinValue;
             theRow.DueDate = item.DueDate.HasValue ? item.DueDate.Value : DateTime.MinValue;
