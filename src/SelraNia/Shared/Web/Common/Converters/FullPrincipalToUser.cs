@@ -12,10 +12,11 @@ namespace SelraNia.Shared.Web.Common.Converters
         public static SelraNia.Common.Entities.Principal Convert(FullPrincipal fullPrincipal)
         {
             var ds = new SelraNia.Common.DataSets.PrincipalDataSet();
-            // The new row is filled by column name but never added to ABPrincipals.
+            // The new row is filled by column name and added to ABPrincipals.
             var row = ds.ABPrincipals.NewRow();
             row["PrincipalID"] = fullPrincipal.PrincipalID;
             row["PrincipalName"] = fullPrincipal.PrincipalName;
+            ds.ABPrincipals.Rows.Add(row);
 
             var p = (SelraNia.Common.Entities.Principal)SelraNia.Common.Entities.Entity.CreateNew(ds);
             return p;
