@@ -53,6 +53,7 @@ namespace SelraNia.Shared.Web.Common.Helpers
                     RenderActivityDic.Add(ActivityTypeEnum.SystemVacationDueDateChanged, RenderSystemVacationDueDateChanged);
                     RenderActivityDic.Add(ActivityTypeEnum.SystemMoveToArchive, RenderSystemMoveToArchive);
                     RenderActivityDic.Add(ActivityTypeEnum.SystemMeetingRemovedFromParentForParent, RenderSystemMeetingRemovedFromParentForParent);
+                    RenderActivityDic.Add(ActivityTypeEnum.SystemMeetingRemovedFromParentForSub, RenderSystemTaskRemovedFromParentForSub);
                     RenderActivityDic.Add(ActivityTypeEnum.SystemUserActivityChanged, RenderSystemValuesChanged);
                     RenderActivityDic.Add(ActivityTypeEnum.SystemInfluencingValueChanged, RenderSystemInfluencingValueChanged);
                 }
@@ -487,7 +488,7 @@ namespace SelraNia.Shared.Web.Common.Helpers
 
                     prms.RemoveAt(0);
                     string keyShortName = string.Join("_", prms.ToArray()); // from_fld_1919 --->  fld_1919
-                    var keyName = "fld_" + keyShortName; // fld_status_id | fld_1883
+                    var keyName = fieldName == "fld" ? keyShortName : "fld_" + keyShortName; // fld_status_id | fld_1883
                     var toKey = "to_" + keyShortName;
 
                     var fieldLabel = (activity.ActivityType == ActivityTypeEnum.SystemUserActivityChanged) ? WebCaptions.Comment : fieldName;
