@@ -95,19 +95,19 @@ namespace SelraNia.Shared.Web.Common.Helpers
             try
             {
                 //filter <script> tags
-                if (sReturn != null && sReturn.ToUpper().Contains("<SCRIPT"))
+                if (sReturn != null && sReturn.ToUpperInvariant().Contains("<SCRIPT"))
                 {
                     string temp = "";
-                    List<string> parts = Regex.Split(sReturn, "<SCRIPT", RegexOptions.IgnoreCase).ToList();
+                    List<string> parts = Regex.Split(sReturn, "<SCRIPT", RegexOptions.IgnoreCase | RegexOptions.CultureInvariant).ToList();
                     if (parts.Count > 0)
                         temp = parts[0];
 
                     for (int i = 1; i < parts.Count; i++)
                     {
                         string p = parts[i];
-                        if (p.ToUpper().Contains("</SCRIPT>"))
+                        if (p.ToUpperInvariant().Contains("</SCRIPT>"))
                         {
-                            List<string> scrParts = Regex.Split(p, "</SCRIPT>", RegexOptions.IgnoreCase).ToList();
+                            List<string> scrParts = Regex.Split(p, "</SCRIPT>", RegexOptions.IgnoreCase | RegexOptions.CultureInvariant).ToList();
                             if (scrParts.Count > 0)
                                 Log.GetLog().Debug("RemoveScriptTags - Script tag removed from Text: <SCRIPT" + scrParts[0] + "</SCRIPT>");
                             if (scrParts.Count > 1)
@@ -136,7 +136,7 @@ namespace SelraNia.Shared.Web.Common.Helpers
                             temp += p;
                         }
                     }
-                    sReturn = temp;
+                    sReturn = RemoveScriptTags(temp);
                 }
             }
             catch (Exception ex)
