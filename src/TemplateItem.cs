@@ -11,12 +11,16 @@ namespace SelraNia.Shared.Web.Common.Entities
     [DataContract]
     public class TemplateItem : IDNameItem
     {
+        [DataMember]
         public int DocType { get; set; }
 
+        [DataMember]
         public List<long> SubTemplateIDs { get; set; }
 
+        [DataMember]
         public bool IsActive { get; set; }
 
+        [DataMember]
         public List<FieldItem> FieldItems { get; set; }
 
         public TemplateItem()
