@@ -240,6 +240,7 @@ namespace SelraNia.Shared.Web.Common.Entities.Templates
             CreatorFromDocParentList = creatorFromDocParentList;
             Rules = rules;
             TemplateSystemFields = templateSystemFields;
+            FieldLists = fieldLists;
             FieldsLabels = fieldsLabels;
             CalculatedFieldsRelations = calculatedFieldsRelations;
             CustomTabs = customTabs;
