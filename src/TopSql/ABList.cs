@@ -123,7 +123,12 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql
             // Only the first argument object is read. Its private instance fields become the
             // parameters, so the query must have been built with a single object holding named
             // members.
-            object args = (NPocoSqlExtensions.GetInstanceField(type, sql, "_args") as object[])[0];
+            object[] argsArray = NPocoSqlExtensions.GetInstanceField(type, sql, "_args") as object[];
+            if (argsArray.Length == 0)
+            {
+                return retVal;
+            }
+            object args = argsArray[0];
             var argsType = args.GetType();
             List<FieldInfo> argsFields = argsType.GetFields(BindingFlags.NonPublic | BindingFlags.Instance).ToList();
             var delimiter = "";
