@@ -8,14 +8,14 @@ namespace SelraNia.Shared.Web.Common.Entities.TopSql
     ///  SQL Duplicate Existing Items menu (custom item tab, main window, not used in context menu anymore)
     /// </summary>
     [TableName("ABTemplateExistingSubTypes")]
+    [PrimaryKey("TableID")]
     [ExplicitColumns]
     public class ABTemplateExistingSubType : Record<ABTemplateExistingSubType>  
     {
         #region Descriptor
 
         /// <summary>
-        /// No PrimaryKey attribute is declared, so NPoco's default key name applies to this class,
-        /// not TableID.
+        /// TableID is the primary key declared for this class.
         /// </summary>
         private long _TableID;
         [Column] public long TableID 
