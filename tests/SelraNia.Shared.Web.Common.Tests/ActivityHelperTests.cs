@@ -21,6 +21,7 @@ namespace SelraNia.Shared.Web.Common.Tests
         public ActivityHelperTests()
         {
             templatesFields.Templates.Add(new Template { TemplateID = 20, Name = "Purchase" });
+            templatesFields.Fields.Add(new Field { FieldID = 19, Name = "Urgent", DataType = (int)FieldDataTypes.Bool });
         }
 
         private static string Settings(params string[] nameValues)
@@ -48,14 +49,15 @@ namespace SelraNia.Shared.Web.Common.Tests
         {
             var forward = new Activity { DocID = 100, UserID = 5, UserName = "Dana", DelegateName = "Eli", ActivityType = ActivityTypeEnum.SystemForward, ParamsXML = Settings("to", "7|8") };
             var changed = new Activity { DocID = 100, UserID = 6, UserName = "Omer", DelegateName = "Omer", ActivityType = ActivityTypeEnum.SystemValuesChanged,
-                ParamsXML = Settings("from_status_id", "Open", "to_status_id", "Done", "fld_status_id", "STATUS", "from_DueDate", "01/03/2024", "to_DueDate", "05/03/2024", "fld_DueDate", "DUEDATE") };
+                ParamsXML = Settings("from_status_id", "Open", "to_status_id", "Done", "fld_status_id", "STATUS", "from_DueDate", "01/03/2024", "to_DueDate", "05/03/2024", "fld_DueDate", "DUEDATE",
+                    "from_fld_19", "False", "to_fld_19", "True", "fld_19", "Urgent") };
 
             RenderAll(new List<Activity> { forward, changed }, new Dictionary<long, string> { { 7, "Ann" }, { 8, "Ben" } }, new Dictionary<long, string>());
 
             Assert.Equal("Dana (by Eli) (process manager)", forward.SysUser);
             Assert.Equal("Forwarded Purchase to Ann,Ben", forward.SysText);
             Assert.Equal("Omer", changed.SysUser);
-            Assert.Equal("Changed: Status: <b>Done</b> (last value: Open)<br />Due date: <b>05.03.2024</b> (last value: 01.03.2024)", changed.SysText);
+            Assert.Equal("Changed: Status: <b>Done</b> (last value: Open)<br />Due date: <b>05.03.2024</b> (last value: 01.03.2024)<br />Urgent: <b>Yes</b> (last value: No)", changed.SysText);
         }
 
         [Fact]
@@ -63,12 +65,14 @@ namespace SelraNia.Shared.Web.Common.Tests
         {
             var attach = new Activity { DocID = 100, UserName = "Dana", DelegateName = "Dana", ActivityType = ActivityTypeEnum.SystemAttachAdded, ParamsXML = Settings("name", "plan.pdf") };
             var subItem = new Activity { DocID = 100, UserName = "Dana", DelegateName = "Dana", ActivityType = ActivityTypeEnum.SystemTaskAddToParentForParent, ParamsXML = Settings("task", "55", "parent", "66") };
+            var meeting = new Activity { DocID = 100, UserName = "Dana", DelegateName = "Dana", ActivityType = ActivityTypeEnum.SystemMeetingRemovedFromParentForSub, ParamsXML = Settings("parent", "66") };
             var added = new Activity { DocID = 100, UserName = "Dana", DelegateName = "Dana", ActivityType = ActivityTypeEnum.Add, RichDescription = "<p dir=”rtl\">Hello</p>" };
 
-            RenderAll(new List<Activity> { attach, subItem, added }, new Dictionary<long, string>(), new Dictionary<long, string> { { 55, "Fix gutter" }, { 66, "Roof repair" } });
+            RenderAll(new List<Activity> { attach, subItem, meeting, added }, new Dictionary<long, string>(), new Dictionary<long, string> { { 55, "Fix gutter" }, { 66, "Roof repair" } });
 
             Assert.Equal("Added the attachment plan.pdf", attach.SysText);
             Assert.Equal("Added Fix gutter to Roof repair", subItem.SysText);
+            Assert.Equal("Removed from the parent item: Roof repair", meeting.SysText);
             Assert.Equal("None", added.Params);
             Assert.Equal("<p dir=\"rtl\">Hello</p>", added.SysText);
         }

@@ -1,5 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Threading;
 using SelraNia.Shared.Web.Common.Entities;
 using SelraNia.Shared.Web.Common.Entities.Admin;
 using SelraNia.Shared.Web.Common.Entities.Base;
@@ -49,6 +52,19 @@ namespace SelraNia.Shared.Web.Common.Tests
             Assert.Equal("Lookup", readCondition.Type);
             Assert.Equal(new[] { "3" }, readCondition.Values);
             Assert.Equal("Region", Assert.Single(read.Columns).Name);
+        }
+
+        [Fact]
+        public void ATemplateKeepsItsTypeSubTemplatesAndFieldsThroughItsJson()
+        {
+            var template = new TemplateItem { ID = 4, Name = "Purchase", DocType = 2, IsActive = true, SubTemplateIDs = { 9 } };
+            template.FieldItems.Add(new FieldItem { ID = 19, Name = "Urgent", TemplateID = 4, DataType = 7, IsActive = true });
+
+            var read = JSONHelper.ToObject<TemplateItem>(JSONHelper.ToJSON(template));
+
+            Assert.Equal(new object[] { 4L, "Purchase", 2, true, 9L }, new object[] { read.ID, read.Name, read.DocType, read.IsActive, read.SubTemplateIDs.Single() });
+            var field = read.FieldItems.Single();
+            Assert.Equal(new object[] { 19L, "Urgent", 4L, 7, true, false }, new object[] { field.ID, field.Name, field.TemplateID, field.DataType, field.IsActive, field.IsPrivate });
         }
 
         [Fact]
@@ -111,6 +127,16 @@ namespace SelraNia.Shared.Web.Common.Tests
             Assert.Equal("It’s two lines", IllegalCharacters.ReplaceStr("It's two\nlines"));
             Assert.Equal("ab", IllegalCharacters.ReplaceAll("a\u0001\u0007b"));
             Assert.Equal("Hello world", IllegalCharacters.ReplaceAll("Hello <script type=\"text/javascript\">alert(1)</script>world"));
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("tr-TR");
+            try
+            {
+                Assert.Equal("Hello world", IllegalCharacters.ReplaceAll("Hello <script>alert(1)</script>world"));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
             Assert.Equal("\"say \\\"hi\\\"\"", JSManager.RemoveIllegalCharacters("\"say \"hi\"\""));
             Assert.Equal("\"\"", JSManager.RemoveIllegalCharacters(""));
         }

@@ -75,6 +75,25 @@ namespace SelraNia.Shared.Web.Common.Tests
             Assert.Null(ABList.SingleOrDefault((list.ListID + 1).ToString()));
         }
 
+        [Fact]
+        public void ATemplatesExistingSubTypeUpdatesAndDeletesByItsTableID()
+        {
+            using (var db = new SelraNiaDB())
+                db.Execute("CREATE TABLE ABTemplateExistingSubTypes (TableID INTEGER PRIMARY KEY AUTOINCREMENT, TemplateID INTEGER, ExistingTemplateID INTEGER, ViewID INTEGER, Duplicate INTEGER)");
+            var subType = new ABTemplateExistingSubType { TemplateID = 4, ExistingTemplateID = 9 };
+            subType.Insert();
+            var other = new ABTemplateExistingSubType { TemplateID = 5, ExistingTemplateID = 9 };
+            other.Insert();
+
+            var loaded = ABTemplateExistingSubType.SingleOrDefault("WHERE TableID = @0", subType.TableID);
+            loaded.Duplicate = true;
+            Assert.Equal(1, loaded.Update());
+            Assert.True(ABTemplateExistingSubType.SingleOrDefault("WHERE TableID = @0", subType.TableID).Duplicate);
+
+            Assert.Equal(1, loaded.Delete());
+            Assert.Equal(new[] { 5L }, ABTemplateExistingSubType.Fetch("").ConvertAll(t => t.TemplateID));
+        }
+
         private class FixedFactory : SelraNiaDB.IFactory
         {
             public SelraNiaDB Instance = new SelraNiaDB();

@@ -55,6 +55,7 @@ namespace SelraNia.Shared.Web.Common.Tests
             var script = NPoco.Sql.Builder.Append(";exec dbo.[X] @name, @id, @flag, @none",
                 new { name = "O'Neil", id = 42L, flag = true, none = (string)null }).GetFullSql();
             Assert.Equal("DECLARE @name NVARCHAR(MAX) = 'O''Neil'\r\nDECLARE @id BIGINT = 42\r\nDECLARE @flag BIT = 1\r\nDECLARE @none NVARCHAR(MAX) = ''\r\n;exec dbo.[X] @name, @id, @flag, @none", script);
+            Assert.Equal("\r\nSELECT 1", new NPoco.Sql("SELECT 1").GetFullSql());
         }
 
         [Fact]
