@@ -384,7 +384,7 @@ namespace SelraNia.Shared.Web.Common.Helpers
 
         public static void RenderSystemInfluencingValueChanged(Activity activity, TemplatesFields templatesFields, ItemBase item, PrincipalItem principal)
         {
-            activity.SysText = principal.UseNewUi ? "" : WebCaptions.Changed;//H - 8994  - add the "changed"
+            activity.SysText = principal.UseNewUi ? "" : WebCaptions.Changed;
             string[] prams = activity.Params.Split(new string[] { "=" }, 2, StringSplitOptions.None);
             if (prams.Length == 2)
             {
