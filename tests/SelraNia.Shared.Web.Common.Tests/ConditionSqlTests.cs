@@ -61,6 +61,16 @@ namespace SelraNia.Shared.Web.Common.Tests
         }
 
         [Fact]
+        public void AMultiLookupOrUserFilterMatchesWholeIdsOnly()
+        {
+            var lookup = new Condition { Type = "MultiLookup", Field = "12", Operator = "IN", Values = { "1" } };
+            Assert.Equal("((((CHARINDEX(N',1,', N',' + CF12.StringValue + N',') <> 0 OR CF12.StringValue = N'1'))))", Squash(lookup.ToSqlString()));
+            var user = new Condition { Type = "User", Field = "13", Operator = "CurrentUser" };
+            Assert.Equal("(((CHARINDEX(N',' + CAST(@DelegateID AS NVARCHAR(MAX)) + N',', N',' + CF13.StringValue + N',') <> 0 OR CF13.StringValue = CAST(@DelegateID AS NVARCHAR(MAX)))))",
+                Squash(user.ToSqlString()));
+        }
+
+        [Fact]
         public void ConditionsAreCheckedBeforeAnySqlIsBuilt()
         {
             var query = new QueryItem();

@@ -982,8 +982,8 @@ WHERE  D.Status ";
 
         /// <summary>
         /// Multi-lookup values are stored as a comma-separated string in StringValue. Each id is
-        /// matched as ",id", as "id,", or as the whole string, and the matches for all ids are
-        /// joined with OR.
+        /// matched as ",id," in the string wrapped in commas, or as the whole string, and the
+        /// matches for all ids are joined with OR.
         /// </summary>
         private static string GetMultiLookupCustomFieldSql(Condition condition)
         {
@@ -1010,8 +1010,7 @@ WHERE  D.Status ";
                         isLongValid(value);
                         res += (
                             delimiter +
-                            "(CHARINDEX(N'," + value + "', " + m_P + "CF" + condition.Field + ".StringValue) <> 0 OR " +
-                            "CHARINDEX(N'" + value + ",', " + m_P + "CF" + condition.Field + ".StringValue) <> 0 OR " +    
+                            "(CHARINDEX(N'," + value + ",', N',' + " + m_P + "CF" + condition.Field + ".StringValue + N',') <> 0 OR " +
                             m_P + "CF" + condition.Field + ".StringValue = N'" + value + "')"
                         );
                         delimiter = " OR ";
@@ -1044,8 +1043,7 @@ WHERE  D.Status ";
                         isLongValid(value);
                         res += (
                             delimiter +
-                            "(CHARINDEX(N'," + value + "', " + m_P + "CF" + condition.Field + ".StringValue) <> 0 OR " +
-                            "CHARINDEX(N'" + value + ",', " + m_P + "CF" + condition.Field + ".StringValue) <> 0 OR " +
+                            "(CHARINDEX(N'," + value + ",', N',' + " + m_P + "CF" + condition.Field + ".StringValue + N',') <> 0 OR " +
                             m_P + "CF" + condition.Field + ".StringValue = N'" + value + "')"
                         );
                         delimiter = " OR ";
@@ -1055,8 +1053,7 @@ WHERE  D.Status ";
                     break;
                 case "CurrentUser":
                     res +=
-                            "(CHARINDEX(N',' + CAST(@DelegateID AS NVARCHAR(MAX)), " + m_P + "CF" + condition.Field + ".StringValue) <> 0 OR " +
-                            "CHARINDEX(CAST(@DelegateID AS NVARCHAR(MAX)) + N',', " + m_P + "CF" + condition.Field + ".StringValue) <> 0 OR " +
+                            "(CHARINDEX(N',' + CAST(@DelegateID AS NVARCHAR(MAX)) + N',', N',' + " + m_P + "CF" + condition.Field + ".StringValue + N',') <> 0 OR " +
                             m_P + "CF" + condition.Field + ".StringValue = CAST(@DelegateID AS NVARCHAR(MAX)))";
                     break;
 
