@@ -144,8 +144,7 @@ namespace SelraNia.Shared.Web.Common.Entities.Views
             SecondarySort = new List<string>(secondarySort);
             SecondarySortOrder = secondarySortOrder;
             Conditions = new List<ConditionBase>(conditions);
-            // Assigns the property to itself; the showArchived argument is not used.
-            ShowArchived = ShowArchived;
+            ShowArchived = showArchived ? ArchiveEnum.All : ArchiveEnum.None;
             // Stored by reference, unlike the copied lists.
             UserRoles = userRoles;
             PageOrientation = orientation;

@@ -115,21 +115,21 @@ namespace SelraNia.Shared.Web.Common.Entities.Views
 
         public void Deserialize()
         {
-            // If only one JSON string is set, the other, if null, makes Replace throw.
             if ((!string.IsNullOrEmpty(QueryJSON)) || (!string.IsNullOrEmpty(ColumnsJSON)))
             {
                 // Replace the old assembly reference
-                QueryJSON = QueryJSON.Replace("SelraNia.Dashboard.Data", "SelraNia.Dashboard.Common");
-                ColumnsJSON = ColumnsJSON.Replace("SelraNia.Dashboard.Data", "SelraNia.Dashboard.Common");
+                QueryJSON = QueryJSON?.Replace("SelraNia.Dashboard.Data", "SelraNia.Dashboard.Common");
+                ColumnsJSON = ColumnsJSON?.Replace("SelraNia.Dashboard.Data", "SelraNia.Dashboard.Common");
                 // Old stored columns used "ID"; they are renamed to FieldID before deserializing.
-                ColumnsJSON = ColumnsJSON.Replace(",\"ID\":", ",\"FieldID\":");
+                ColumnsJSON = ColumnsJSON?.Replace(",\"ID\":", ",\"FieldID\":");
 
-                // An empty query string leaves the existing Query in place.
+                // An empty string leaves the existing Query or Columns in place.
                 if (!string.IsNullOrWhiteSpace(QueryJSON))
                 {
                     Query = JSONHelper.ToObject<QueryItem>(QueryJSON);
                 }
-                Columns = JSONHelper.ToObject<List<ColumnItem>>(ColumnsJSON);
+                if (!string.IsNullOrWhiteSpace(ColumnsJSON))
+                    Columns = JSONHelper.ToObject<List<ColumnItem>>(ColumnsJSON);
 
                 // Cleared so the JSON is not kept alongside the live objects.
                 QueryJSON = null;

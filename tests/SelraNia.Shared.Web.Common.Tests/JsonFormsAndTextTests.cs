@@ -52,6 +52,13 @@ namespace SelraNia.Shared.Web.Common.Tests
             Assert.Equal("Lookup", readCondition.Type);
             Assert.Equal(new[] { "3" }, readCondition.Values);
             Assert.Equal("Region", Assert.Single(read.Columns).Name);
+
+            var archived = new QueryItem(new DateRange(), DocTypes.All, new List<long>(), new List<long>(), new List<int>(), new List<string>(),
+                new List<GroupingItem>(), new List<string>(), 1, new List<string>(), 1, new List<ConditionBase>(), true);
+            var queryOnly = new ViewItem { QueryJSON = JSONHelper.ToJSON(archived) };
+            queryOnly.Deserialize();
+            Assert.Equal(ArchiveEnum.All, queryOnly.Query.ShowArchived);
+            Assert.Empty(queryOnly.Columns);
         }
 
         [Fact]
@@ -139,6 +146,7 @@ namespace SelraNia.Shared.Web.Common.Tests
             }
             Assert.Equal("\"say \\\"hi\\\"\"", JSManager.RemoveIllegalCharacters("\"say \"hi\"\""));
             Assert.Equal("\"\"", JSManager.RemoveIllegalCharacters(""));
+            Assert.Equal("{ \"title\": \"\\\"Hi\\\" C:\\\\\", \"empty\": \"\" }", JSManager.GetJSONForLabels(new[] { "title", "\"Hi\" C:\\" }, new[] { "empty", "" }).JSScript);
         }
 
         [Fact]

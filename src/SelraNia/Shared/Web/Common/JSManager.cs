@@ -96,8 +96,8 @@ namespace SelraNia.Shared.Web.Common
             return ConcateJSONItems(true, false, 
                 labels.Select(label => 
                     string.Format(labelFormat, 
-                    removeIllegalCharacters ? RemoveIllegalCharacters(label[0]) : label[0], 
-                    removeIllegalCharacters ? RemoveIllegalCharacters(label[1]) : label[1])).ToArray());
+                    removeIllegalCharacters ? RemoveIllegalCharacters(label[0], !labelFormat.Contains("\"{0}\"")) : label[0], 
+                    removeIllegalCharacters ? RemoveIllegalCharacters(label[1], !labelFormat.Contains("\"{1}\"")) : label[1])).ToArray());
         }
 
         public static JSONScript GetJSONForLabels(params string[][] labels)
@@ -329,19 +329,23 @@ namespace SelraNia.Shared.Web.Common
             return string.IsNullOrEmpty(priorityString) ? otherString : priorityString;
         }
 
-        public static string RemoveIllegalCharacters(string source)
+        /// <summary>
+        /// With keepEnds, source is a whole JS token such as "\"text\"" whose first and last
+        /// characters stay; without it, source goes inside quotes and is escaped in full.
+        /// </summary>
+        public static string RemoveIllegalCharacters(string source, bool keepEnds = true)
         {
             if (source == null) return "null";
 
-            // Empty string should also be assured to transform to "", because of an old JS bug in IE causing empty strings to break
-            if (source == string.Empty) return "\"\"";
+            // An empty token should also be assured to transform to "", because of an old JS bug in IE causing empty strings to break
+            if (source == string.Empty) return keepEnds ? "\"\"" : source;
 
-            if (source.Length <= 2) return source;
+            if (keepEnds && source.Length <= 2) return source;
 
-            string start = source[0].ToString();
-            string end = source[source.Length - 1].ToString();
+            string start = keepEnds ? source[0].ToString() : "";
+            string end = keepEnds ? source[source.Length - 1].ToString() : "";
 
-            source = source.Substring(1, source.Length - 2);
+            source = keepEnds ? source.Substring(1, source.Length - 2) : source.Replace("\\", "\\\\");
 
             foreach (KeyValuePair<string, string> charAndReplacement in _illegalCharactersAndReplacements)
                 source = source.Replace(charAndReplacement.Key, charAndReplacement.Value);
