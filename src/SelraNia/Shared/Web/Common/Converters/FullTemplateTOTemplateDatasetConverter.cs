@@ -186,9 +186,8 @@ namespace SelraNia.Shared.Web.Common.Converters
             }
             catch (Exception de)
             {
-                // Any failure while filling the dataset is only logged. Rows flagged with errors
-                // are dumped column by column, and the partly filled dataset is still returned to
-                // the caller.
+                // Rows flagged with errors are dumped column by column, and the failure is
+                // logged and thrown on to the caller.
                 if (dsTemplate != null)
                 {
                     foreach (DataTable dt in dsTemplate.Tables)
@@ -206,9 +205,8 @@ namespace SelraNia.Shared.Web.Common.Converters
                     }
                 }
                 Log.ServerLog.Error("FullTemplateTOTemplateDatasetConverter Failed!!!", de);
+                throw;
             }
-            // Reached on success and after a logged failure alike, so a caller cannot tell the two
-            // apart from the return value.
             return dsTemplate;
         }
 
