@@ -129,7 +129,9 @@ namespace SelraNia.Shared.Web.Common.Entities.Views
                     Query = JSONHelper.ToObject<QueryItem>(QueryJSON);
                 }
                 if (!string.IsNullOrWhiteSpace(ColumnsJSON))
+                {
                     Columns = JSONHelper.ToObject<List<ColumnItem>>(ColumnsJSON);
+                }
 
                 // Cleared so the JSON is not kept alongside the live objects.
                 QueryJSON = null;
